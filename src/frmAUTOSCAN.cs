@@ -71,6 +71,17 @@ namespace VelmeRix
         {
             this.Close();
         }
+
+        /// <summary>
+        /// A later run of this dialog must not reach a closed one through the shared events.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            clsSYSTEM.OBBEBEX_FOUND -= OBBEBEX_FOUND_mthd;
+            clsOBBEBEX.VariantChanged -= OBBEBEX_VariantChanged;
+            clsOBBEBEX.RevChanged -= OBBEBEX_RevChanged;
+            base.OnFormClosed(e);
+        }
         
         /// <summary>
         /// Text may arrive from the search thread or from serial event threads, so calls from those

@@ -51,7 +51,7 @@ namespace VelmeRix
             // added.
             try
             {
-                StreamReader myFileLOAD = new StreamReader("C:\\Dispensa\\OBBEBEX_MCE Config.txt");
+                StreamReader myFileLOAD = new StreamReader("C:\\ASE\\OBBEBEX_MCE Config.txt");
                 Config_Data = myFileLOAD.ReadToEnd();
                 myFileLOAD.Close();
                 myFileLOAD.Dispose();

@@ -10,6 +10,76 @@ namespace VelmeRix
 	public partial class frmMAIN: System.Windows.Forms.Form
 	{
 
+    //LAYOUT AND HELP IDS OF THE MAIN WINDOW'S CONTROLS (THE DESIGNER PLACES CONTROLS BY THEM)
+    private const int STATUS_REQ_BUTTON_id = 10;
+    private const int STUCK_BUTTON_id = 12;
+    private const int GEMCORE_CODE_BUTTON_PRESSED = 33;
+    private const int CONT_BUTTON_MIF_id = 36;
+    private const int SELECT_BUTTON_MIF_id = 37;
+    private const int LOGIN_BUTTON_MIF_id = 38;
+    private const int BLOCK4_CB_MIF_id = 39;
+    private const int READ_BOX_MIF_id = 42;
+    private const int WINDOW_ASCII_MIF_id = 45;
+    private const int WINDOW_DEC_MIF_id = 46;
+    private const int WINDOW_HEX_MIF_id = 47;
+    private const int WINDOW_CMD_MIF_id = 48;
+    private const int CLEAR_BUTTON_MIF_id = 49;
+    private const int ON_BUTTON_GEM_id = 50;
+    private const int OFF_BUTTON_GEM_id = 51;
+    private const int PIN_BUTTON_GEM_id = 52;
+    private const int READ_BUTTON_GEM_id = 53;
+    private const int READ_BOX_GEM_id = 54;
+    private const int WRITE_BOX_GEM_id = 56;
+    private const int WINDOW_ASCII_GEM_id = 57;
+    private const int WINDOW_HEX_GEM_id = 59;
+    private const int CLEAR_BUTTON_GEM_id = 61;
+    private const int HELP_CHECK_id = 62;
+    private const int CANCEL_ACCEPT_BUTTON_id = 65;
+
+    private const string TIME_OUT_MSG_cnst = "NO RESPONSE - COMMAND TIMED OUT";
+    private const string HELP_CFG_ON = "ACTIVE HELP ON";
+    private const string HELP_CFG_OFF = "ACTIVE HELP OFF";
+
+    //USER EEPROM ADDRESSES READ BY THE EEPROM BUTTON
+    private const int EEPROM_FIRST_ADDRESS = 0x00;
+    private const int EEPROM_LAST_ADDRESS = 0x2F;
+
+    //NAMES SHOWN FOR THE CONTROL CHARACTERS 0 TO 31
+    private static readonly string[] CONTROL_NAMES = { "NUL", "SOH", "STX", "ETX", "EOT", "ENQ", "ACK", "BEL", "BS", "HT", "LF", "VT", "FF", "CR", "SO", "SI", "DLE", "DC1", "DC2", "DC3", "DC4", "NAK", "SYN", "ETB", "CAN", "EM", "SUB", "ESC", "FS", "GS", "RS", "US" };
+
+    private bool AutoStatusEvent = false;
+    private bool ButtonClicked = false;
+    private int Button_Clicked_During_Auto_Status_id = 0;
+    private bool CMD_Sent = false;
+    private bool EEPROM_ACCESS = false;
+    private string EEPROM_DATA = "";
+    private int EEPROM_ADDRESS = EEPROM_FIRST_ADDRESS;
+    private bool READING_EEPROM_FLAG = false;
+    private int HOVER_TIMER_int = 0;
+    private int StartUpTimer = 0;
+    private int TimeOutTimerCTR = 0;
+    private frmSPLASH SPLASH_FORM;
+    private bool LOOP_CARD_RETRACTED = false;
+
+    //STATUS REPLY FIELDS <a> TO <f>
+    private string State_A = "";
+    private string Card_Position_B = "";
+    private string Cassette_Level_C = "";
+    private string Lock_Out_Pin_D = "";
+    private string Power_Up_Flag_E = "";
+    private string LLS_F = "";
+
+    //GEMCORE MEMORY LOCATION (4 BYTE WORDS) AND THE CHARACTERS OF THE WRITE BEING SENT
+    private int READ_ADDRESS = 8;
+    private int WRITE_ADDRESS = 8;
+    private string GEMCORE_THESE_CHARS = "";
+
+    public frmMAIN()
+    {
+      InitializeComponent();
+    }
+
+
     private void Reconfigure_OBBEBEX_Comms_Port()
     {
       string NEW_CONFIG = "";
@@ -82,15 +152,15 @@ namespace VelmeRix
       lbOBBEBEX_STOPBITS.Text = "Stop Bits: " + clsSERIAL.OBBEBEX_Port.StopBits.ToString();
 
       //UPDATE CONFIG FILE IN "C:\ASE" DIRECTORY
-      NEW_CONFIG = clsSYSTEM.SetUpFile.Substring(0, 9) + (clsSERIAL.OBBEBEX_Port.BaudRate.ToString()) + ","
+      NEW_CONFIG = clsSYSTEM.SetUpFile.Substring(0, clsSYSTEM.SetUpFile.IndexOf(',', clsSYSTEM.SetUpFile.IndexOf(',') + 1) + 1) + (clsSERIAL.OBBEBEX_Port.BaudRate.ToString()) + ","
                                                        + (clsSERIAL.OBBEBEX_Port.Parity.ToString()) + ","
                                                        + (clsSERIAL.OBBEBEX_Port.StopBits.ToString()) + ",";
 
-      // SetUpFile keeps its first 9 characters and then the baud, parity and stop bits fields.
-      // This loop strips characters from the front up to and including the fifth comma. For
-      // example "ABCDEFGHI,9600,None,One," followed by more fields loses everything through
-      // "One,", so only the fields after the old port settings remain. If the file holds fewer
-      // than five commas, Substring on an empty string throws.
+      // SetUpFile keeps its "tag,port," prefix (through its second comma) and then the baud,
+      // parity and stop bits fields. This loop strips characters from the front up to and
+      // including the fifth comma. For example "OBBEBEX,COM1,9600,None,One," followed by more
+      // fields loses everything through "One,", so only the fields after the old port settings
+      // remain. If the file holds fewer than five commas, Substring on an empty string throws.
       int CHARS = 0;
       while (CHARS < 5)
       {
@@ -98,7 +168,7 @@ namespace VelmeRix
         clsSYSTEM.SetUpFile = clsSYSTEM.SetUpFile.Remove(0, 1);
       }
 
-      // Rebuilds the line as the old 9-character prefix, the three new port fields, then the
+      // Rebuilds the line as the old "tag,port," prefix, the three new port fields, then the
       // untouched tail. The field order must match whatever reads config.ini back.
       clsSYSTEM.SetUpFile = (NEW_CONFIG + clsSYSTEM.SetUpFile);
 
@@ -832,6 +902,679 @@ namespace VelmeRix
       if (TEMP.Length * 6 > columnHeader13.Width) columnHeader13.Width = TEMP.Length * 6;
       ITEM14.ForeColor = Color.Blue;
       tbCMD_GEM.EnsureVisible(tbCMD_GEM.Items.Count - 1);
+    }
+
+    private void frmMAIN_Load(object sender, System.EventArgs e)
+    {
+      GetSystemInfo();
+      frmAUTOSCAN.SoftwareDetails = "OBBEBEX/MCE Control Software Version: " + Application.ProductVersion;
+
+      //RESTORE THE ACTIVE HELP CHOICE - HELP STAYS ON WHEN NONE WAS SAVED
+      string HELP_LINE = HELP_CFG_ON;
+      try
+      {
+        StreamReader HELP_SR = new StreamReader("C:\\ASE\\help.cfg");
+        HELP_LINE = HELP_SR.ReadLine();
+        HELP_SR.Close();
+        HELP_SR.Dispose();
+      }
+      catch
+      {
+      }
+      cbHELP.Checked = (HELP_LINE != HELP_CFG_OFF);
+
+      clsSYSTEM.Hardware_Config_Done += Hardware_Config_Done;
+      clsSERIAL.OBBEBEX_Data_Received += OBBEBEX_Data_Received;
+      clsSERIAL.Mifare_Data_Received += Mifare_Data_Received;
+      clsSERIAL.Gemcore_Data_Received += Gemcore_Data_Received;
+    }
+
+    private void SplashTime_Tick(object sender, System.EventArgs e)
+    {
+      //1ST TICK SHOWS THE SPLASH, THE NEXT CLOSES IT AND STARTS THE STARTUP SELECTION
+      if (SPLASH_FORM == null)
+      {
+        SPLASH_FORM = new frmSPLASH();
+        SPLASH_FORM.Show();
+        SplashTime.Interval = 2500;
+        return;
+      }
+      SplashTime.Enabled = false;
+      SPLASH_FORM.Close();
+      SPLASH_FORM.Dispose();
+      timer1.Enabled = true;
+    }
+
+    private void Hardware_Config_Done(object sender, System.EventArgs e)
+    {
+      HardwareConfig(clsSYSTEM.HardwareConfigDone);
+    }
+
+    //SHOWS AND ENABLES THE PANEL OF EACH DEVICE FOUND, OR HIDES THEM ALL WHILE CONFIGURING
+    private void HardwareConfig(bool thisSTATE)
+    {
+      gbMECH.Enabled = gbMECH.Visible = thisSTATE && clsOBBEBEX.OBBEBEX_Present;
+      gbMIFARE.Enabled = gbMIFARE.Visible = thisSTATE && clsMIFARE.Mifare_Present;
+      gbGEMCORE.Enabled = gbGEMCORE.Visible = thisSTATE && clsGEMCORE.Gemcore_Present;
+      cbHELP.Visible = thisSTATE;
+      if (!gbMECH.Visible) return;
+
+      lbOBBEBEX1.Text = "Model: " + clsOBBEBEX.OBBEBEX_Variant;
+      lbOBBEBEX2.Text = "Revision: " + clsOBBEBEX.OBBEBEX_Software_Version;
+      lbOBBEBEX3.Text = "Port: " + clsSERIAL.OBBEBEX_Port.PortName;
+      lbOBBEBEX_BAUD.Text = "Baud: " + clsSERIAL.OBBEBEX_Port.BaudRate.ToString();
+      lbOBBEBEX_PAR.Text = "Parity: " + clsSERIAL.OBBEBEX_Port.Parity.ToString();
+      lbOBBEBEX_STOPBITS.Text = "Stop Bits: " + clsSERIAL.OBBEBEX_Port.StopBits.ToString();
+    }
+
+    private void Auto_Detect_Hardware_Config()
+    {
+      frmHWD HWD_FORM = new frmHWD();
+      if (HWD_FORM.ShowDialog() == DialogResult.Yes)
+      {
+        clsSYSTEM.HardwareConfigDone = false;
+        frmAUTOSCAN SCAN_FORM = new frmAUTOSCAN();
+        SCAN_FORM.ShowDialog();
+        if (clsSYSTEM.HardwareConfigDone) return;
+      }
+      //CANCELLED - SHOW THE STARTUP SELECTION AGAIN
+      StartUpTimer -= 1;
+      timer1.Enabled = true;
+    }
+
+    //SERVES "CONFIGURE MANUALLY" AND "LOAD PREVIOUS"; frmMANUAL_CONFIG READS WHICH FROM clsSYSTEM
+    private void Manual_Configuartion_Setup()
+    {
+      clsOBBEBEX.OBBEBEX_Manual_Config_Selected = false;
+      clsMIFARE.Mifare_Manual_Config_Selected = false;
+      clsGEMCORE.Gemcore_Manual_Config_Selected = false;
+      frmMANUAL_CONFIG MANUAL_FORM = new frmMANUAL_CONFIG();
+      if (MANUAL_FORM.ShowDialog() == DialogResult.OK)
+      {
+        clsSYSTEM.HardwareConfigDone = false;
+        frmAUTOSCAN SCAN_FORM = new frmAUTOSCAN();
+        SCAN_FORM.ShowDialog();
+        if (clsSYSTEM.HardwareConfigDone) return;
+      }
+      //CANCELLED - SHOW THE STARTUP SELECTION AGAIN
+      StartUpTimer -= 1;
+      timer1.Enabled = true;
+    }
+
+    private void frmMAIN_FormClosing(object sender, FormClosingEventArgs e)
+    {
+      //CLOSE ANY OPEN COMM PORT AND STOP LISTENING TO THE SHARED EVENTS
+      if (clsSERIAL.OBBEBEX_Port != null && clsSERIAL.OBBEBEX_Port.IsOpen) clsSERIAL.OBBEBEX_Port.Close();
+      if (clsSERIAL.Mifare_Port != null && clsSERIAL.Mifare_Port.IsOpen) clsSERIAL.Mifare_Port.Close();
+      if (clsSERIAL.GEMCORE_Port != null && clsSERIAL.GEMCORE_Port.IsOpen) clsSERIAL.GEMCORE_Port.Close();
+      clsSYSTEM.Hardware_Config_Done -= Hardware_Config_Done;
+      clsSERIAL.OBBEBEX_Data_Received -= OBBEBEX_Data_Received;
+      clsSERIAL.Mifare_Data_Received -= Mifare_Data_Received;
+      clsSERIAL.Gemcore_Data_Received -= Gemcore_Data_Received;
+    }
+
+    private void frmMAIN_SizeChanged(object sender, System.EventArgs e)
+    {
+      //A POP-UP PLACED FOR THE OLD SIZE WOULD BE IN THE WRONG PLACE
+      ClearHelpPopUp();
+    }
+
+    private void lbOBBEBEX2_Click(object sender, System.EventArgs e)
+    {
+
+    }
+
+    private void lbOBBEBEX3_Click(object sender, System.EventArgs e)
+    {
+
+    }
+
+    //RECEIVED MESSAGES - THE SERIAL EVENTS RUN OFF THE UI THREAD, THE WRITERS MARSHAL THEMSELVES
+    private void OBBEBEX_Data_Received(object sender, System.EventArgs e)
+    {
+      UpdateOutputWindow(clsSERIAL.SerialDataReceived1);
+    }
+
+    private void Mifare_Data_Received(object sender, System.EventArgs e)
+    {
+      //DURING THE SEARCH THE VERSION REPLY BELONGS TO frmAUTOSCAN
+      if (clsMIFARE.Search_for_Mifare) return;
+      Write_RX_data_MIFARE(clsMIFARE.Mifare_Response_Data);
+    }
+
+    private void Gemcore_Data_Received(object sender, System.EventArgs e)
+    {
+      //TAKE EACH WHOLE REPLY, UP TO AND INCLUDING ITS ETX, FROM THE RECEIVE BUFFER
+      string ETX_STR = clsSYSTEM.GetControlCharacterStr(clsHARDWARE.ETX);
+      int END = clsSERIAL.SerialGemcoreDataReceived.IndexOf(ETX_STR);
+      while (END != -1)
+      {
+        string REPLY = clsSERIAL.SerialGemcoreDataReceived.Substring(0, END + 1);
+        clsSERIAL.SerialGemcoreDataReceived = clsSERIAL.SerialGemcoreDataReceived.Remove(0, END + 1);
+        Write_RX_Data_GEMCORE(REPLY);
+        if (clsGEMCORE.Reading_Address_Location)
+        {
+          //A GOOD READ IS STATUS 00, 8 DATA BYTES AND THE CARD'S 9000: 29 CHARACTERS WITH CHECKSUM AND ETX
+          clsGEMCORE.Reading_Address_Location = false;
+          string MEMORY = "";
+          if (REPLY.Length == 29 && REPLY.Substring(4, 2) == "00" && REPLY.Substring(22, 4) == "9000") MEMORY = REPLY.Substring(6, 16);
+          Show_GEMCORE_Memory(clsGEMCORE.Convert2Text(MEMORY));
+        }
+        END = clsSERIAL.SerialGemcoreDataReceived.IndexOf(ETX_STR);
+      }
+    }
+
+    //EACH CHARACTER AS ITSELF, OR <NAME> FOR A CONTROL CHARACTER AND <HEX> PAST 126; THE
+    //DECIMAL AND HEX FORMS ARE LEFT IN clsSYSTEM.DEC_Output AND clsSYSTEM.HEX_Output
+    private string ASCII2STR(string thisTEXT)
+    {
+      string ASCII_TEXT = "";
+      string DECIMAL_TEXT = "";
+      string HEX_TEXT = "";
+      foreach (char LETTER in thisTEXT)
+      {
+        string HEX = ((int)LETTER).ToString("X").PadLeft(2, '0');
+        DECIMAL_TEXT = DECIMAL_TEXT + " " + ((int)LETTER).ToString().PadLeft(3, '0');
+        HEX_TEXT = HEX_TEXT + " " + HEX;
+        if (LETTER < 32) ASCII_TEXT = ASCII_TEXT + "<" + CONTROL_NAMES[LETTER] + ">";
+        else if (LETTER > 126) ASCII_TEXT = ASCII_TEXT + "<" + HEX + ">";
+        else ASCII_TEXT = ASCII_TEXT + LETTER;
+      }
+      clsSYSTEM.DEC_Output = DECIMAL_TEXT.Trim();
+      clsSYSTEM.HEX_Output = HEX_TEXT.Trim();
+      return ASCII_TEXT;
+    }
+
+    //ONE TIME-STAMPED LINE IN A COMMS VIEW, ITS COLUMN WIDENED TO FIT
+    private void Add_Comms_Line(ListView thisVIEW, ColumnHeader thisCOLUMN, string thisTEXT, Color thisCOLOUR)
+    {
+      string TEMP = DateTime.Now.ToString("HH:mm:ss.ff") + thisTEXT;
+      ListViewItem ITEM = thisVIEW.Items.Add(TEMP);
+      if (TEMP.Length * 6 > thisCOLUMN.Width) thisCOLUMN.Width = TEMP.Length * 6;
+      ITEM.ForeColor = thisCOLOUR;
+      thisVIEW.EnsureVisible(thisVIEW.Items.Count - 1);
+    }
+
+    //TEXT BOX HELPERS: HEX DIGITS ONLY (UPPER CASE), PRINTABLE TEXT ONLY, AND A LENGTH LIMIT
+    private void Hex_Key_Only(TextBox thisBOX, KeyPressEventArgs e)
+    {
+      if (e.KeyChar == (char)Keys.Back) return;
+      e.Handled = true;
+      char KEY = char.ToUpper(e.KeyChar);
+      if (Uri.IsHexDigit(KEY)) thisBOX.Text += KEY;
+    }
+
+    private void Text_Key_Only(KeyPressEventArgs e)
+    {
+      //'/' SEPARATES THE PARTS OF A COMMAND, SO IT CAN'T BE SENT AS DATA
+      if (e.KeyChar == (char)Keys.Back) return;
+      e.Handled = (e.KeyChar < 32 || e.KeyChar > 126 || e.KeyChar == '/');
+    }
+
+    private void Cut_Text(TextBox thisBOX, int thisMAX)
+    {
+      if (thisBOX.Text.Length <= thisMAX) return;
+      thisBOX.Text = thisBOX.Text.Substring(0, thisMAX);
+      thisBOX.SelectionStart = thisBOX.Text.Length;
+    }
+
+    //============================== OBBEBEX/MCE ==============================
+
+    private void btnRESET_TAMPER_Click(object sender, System.EventArgs e)
+    {
+
+      Button_Clicked_During_Auto_Status_id = 11;
+
+      if (AutoStatusEvent) return;
+      else Button_Clicked_During_Auto_Status_id = 0;
+
+      CMD_Sent = true;
+      string COMMAND = clsOBBEBEX.RT();
+      clsSYSTEM.CMD_Output = "RESET TAMPER";
+      Write_TX_data(COMMAND);
+    }
+
+    private void btnRESET_STUCK_Click(object sender, System.EventArgs e)
+    {
+
+      Button_Clicked_During_Auto_Status_id = STUCK_BUTTON_id;
+
+      if (AutoStatusEvent) return;
+      else Button_Clicked_During_Auto_Status_id = 0;
+
+      CMD_Sent = true;
+      string COMMAND = clsOBBEBEX.RS("1");
+      clsSYSTEM.CMD_Output = "RESET STUCK - EJECT";
+      Write_TX_data(COMMAND);
+    }
+
+    private void btnRESET_ACCEPT_Click(object sender, System.EventArgs e)
+    {
+
+      Button_Clicked_During_Auto_Status_id = 13;
+
+      if (AutoStatusEvent) return;
+      else Button_Clicked_During_Auto_Status_id = 0;
+
+      CMD_Sent = true;
+      string COMMAND = clsOBBEBEX.RS("2");
+      clsSYSTEM.CMD_Output = "RESET STUCK - ACCEPT";
+      Write_TX_data(COMMAND);
+    }
+
+    private void btnRST_and_CAPT_Click(object sender, System.EventArgs e)
+    {
+
+      Button_Clicked_During_Auto_Status_id = 14;
+
+      if (AutoStatusEvent) return;
+      else Button_Clicked_During_Auto_Status_id = 0;
+
+      CMD_Sent = true;
+      string COMMAND = clsOBBEBEX.RS("0");
+      clsSYSTEM.CMD_Output = "RESET STUCK - CAPTURE";
+      Write_TX_data(COMMAND);
+    }
+
+    //REPLAYS THE PRESS HELD BACK WHILE AN AUTO STATUS REQUEST WAS WAITING - 0 IS NONE
+    private void Click_A_Button(int thisBUTTON_id)
+    {
+      switch (thisBUTTON_id)
+      {
+        case 1: btnENQ_Click(this, EventArgs.Empty); break;
+        case 2: btnDLEENQ_Click(this, EventArgs.Empty); break;
+        case 3: btnCD_Click(this, EventArgs.Empty); break;
+        case 4: btnCA_Click(this, EventArgs.Empty); break;
+        case 5: btnCE_Click(this, EventArgs.Empty); break;
+        case 6: btnCC_Click(this, EventArgs.Empty); break;
+        case 7: btnCY_Click(this, EventArgs.Empty); break;
+        case 8: btnCV_Click(this, EventArgs.Empty); break;
+        case 9: btnCR_Click(this, EventArgs.Empty); break;
+        case 11: btnRESET_TAMPER_Click(this, EventArgs.Empty); break;
+        case STUCK_BUTTON_id: btnRESET_STUCK_Click(this, EventArgs.Empty); break;
+        case 13: btnRESET_ACCEPT_Click(this, EventArgs.Empty); break;
+        case 14: btnRST_and_CAPT_Click(this, EventArgs.Empty); break;
+      }
+    }
+
+    //MANUAL COMMANDS: RU TAKES AN ADDRESS, WU AN ADDRESS AND A VALUE, THE OTHERS NEITHER
+    private void cbOBBEBEX_CND_SelectedIndexChanged(object sender, System.EventArgs e)
+    {
+      tbOBBEBEX_ADDRESS.Text = "";
+      tbOBBEBEX_CMD.Text = "";
+      tbOBBEBEX_ADDRESS.Enabled = (cbOBBEBEX_CND.Text == "RU" || cbOBBEBEX_CND.Text == "WU");
+      tbOBBEBEX_CMD.Enabled = (cbOBBEBEX_CND.Text == "WU");
+      Manual_Command_Complete();
+    }
+
+    //OK ONLY ONCE EVERY BOX THE COMMAND NEEDS HOLDS ITS 2 HEX DIGITS
+    private void Manual_Command_Complete()
+    {
+      btnOBBEBEX_CMD.Enabled = (cbOBBEBEX_CND.SelectedIndex != -1) && (!tbOBBEBEX_ADDRESS.Enabled || tbOBBEBEX_ADDRESS.Text.Length == 2) && (!tbOBBEBEX_CMD.Enabled || tbOBBEBEX_CMD.Text.Length == 2);
+    }
+
+    private void tbOBBEBEX_ADDRESS_KeyPress(object sender, KeyPressEventArgs e)
+    {
+      Hex_Key_Only(tbOBBEBEX_ADDRESS, e);
+    }
+
+    private void tbOBBEBEX_ADDRESS_TextChanged(object sender, System.EventArgs e)
+    {
+      Cut_Text(tbOBBEBEX_ADDRESS, 2);
+      Manual_Command_Complete();
+    }
+
+    private void tbOBBEBEX_CMD_KeyPress(object sender, KeyPressEventArgs e)
+    {
+      Hex_Key_Only(tbOBBEBEX_CMD, e);
+    }
+
+    private void tbOBBEBEX_CMD_TextChanged(object sender, System.EventArgs e)
+    {
+      Cut_Text(tbOBBEBEX_CMD, 2);
+      Manual_Command_Complete();
+    }
+
+    private void btnOBBEBEX_CMD_Click(object sender, System.EventArgs e)
+    {
+      if (AutoStatusEvent) return;
+
+      string MANUAL = cbOBBEBEX_CND.Text + tbOBBEBEX_ADDRESS.Text + tbOBBEBEX_CMD.Text;
+      //A WU REPLY TELLS UpdateOutputWindow AND Reconfigure_OBBEBEX_Comms_Port WHICH ADDRESS CHANGED
+      clsOBBEBEX.WU_ADDRS = (cbOBBEBEX_CND.Text == "WU") ? tbOBBEBEX_ADDRESS.Text : "";
+      CMD_Sent = true;
+      string COMMAND = clsOBBEBEX.MANUAL_CMD(MANUAL);
+      clsSYSTEM.CMD_Output = "MANUAL COMMAND " + MANUAL;
+      Write_TX_data(COMMAND);
+    }
+
+    private void AutoUpdateTimer_Tick(object sender, System.EventArgs e)
+    {
+      //A WU REPLY WAITS HERE UNTIL THE PORT FOLLOWS THE NEW SETTINGS
+      if (clsSERIAL.RECONFIG)
+      {
+        Reconfigure_OBBEBEX_Comms_Port();
+        AutoUpdateTimer.Enabled = cbAUTO_STATUS.Checked;
+        return;
+      }
+
+      //AUTO STATUS - ONLY WHEN NO COMMAND OR EEPROM READ IS WAITING FOR ITS REPLY
+      if (!cbAUTO_STATUS.Checked || CMD_Sent || ButtonClicked || EEPROM_ACCESS) return;
+      AutoStatusEvent = true;
+      btnSR_Click(this, EventArgs.Empty);
+    }
+
+    private void cbAUTO_STATUS_CheckedChanged(object sender, System.EventArgs e)
+    {
+      AutoUpdateTimer.Enabled = cbAUTO_STATUS.Checked || clsSERIAL.RECONFIG;
+    }
+
+    private void btnCLR_OBBEBEX_Click(object sender, System.EventArgs e)
+    {
+      tbOUTPUT.Items.Clear();
+      tbDEC_OP.Items.Clear();
+      tbHEX_OP.Items.Clear();
+      tbCMD_Output.Items.Clear();
+    }
+
+    private void btnVIEW_CONFIG_Click(object sender, System.EventArgs e)
+    {
+      frmCONFIG_VIEWER VIEWER = new frmCONFIG_VIEWER();
+      VIEWER.ShowDialog();
+    }
+
+    //TESTING - EACH BOX ACTS ON THE STATUS JUST RECEIVED, ONE COMMAND PER STATUS
+    private void Auto_Dispense_Func()
+    {
+      if (!cbAUTO_DISP.Checked || CMD_Sent) return;
+      if (State_A == "0" && Card_Position_B == "0" && Cassette_Level_C == "1") btnCD_Click(this, EventArgs.Empty);
+    }
+
+    private void Auto_Accept_Card()
+    {
+      if (!cbAUTO_ACCPT.Checked || CMD_Sent) return;
+      if (State_A == "0" && Card_Position_B == "0") btnCA_Click(this, EventArgs.Empty);
+    }
+
+    private void Auto_Eject_Func()
+    {
+      if (!cbAUTO_EJCT.Checked || CMD_Sent) return;
+      if (Card_Position_B == "3") btnCE_Click(this, EventArgs.Empty);
+    }
+
+    private void Auto_Capture_Func()
+    {
+      if (!cbAUTO_CPTR.Checked || CMD_Sent) return;
+      if (Card_Position_B == "3") btnCC_Click(this, EventArgs.Empty);
+    }
+
+    //AUTO CYCLE: DISPENSE, EJECT, RETRACT (ACCEPT FROM THE BEZEL), CAPTURE, THEN AGAIN
+    private void Card_Loop_Func()
+    {
+      if (!cbLOOP.Checked || CMD_Sent) return;
+      if (State_A == "0" && Card_Position_B == "0" && Cassette_Level_C == "1")
+      {
+        LOOP_CARD_RETRACTED = false;
+        btnCD_Click(this, EventArgs.Empty);
+      }
+      else if (Card_Position_B == "3" && !LOOP_CARD_RETRACTED) btnCE_Click(this, EventArgs.Empty);
+      else if (Card_Position_B == "2" && State_A == "5")
+      {
+        LOOP_CARD_RETRACTED = true;
+        btnCA_Click(this, EventArgs.Empty);
+      }
+      else if (Card_Position_B == "3") btnCC_Click(this, EventArgs.Empty);
+    }
+
+    //THE TESTING BOXES ARE DRIVEN BY STATUS REPLIES, SO STATUS UPDATES STAY ON WHILE ONE IS CHECKED
+    private void AutoTest()
+    {
+      if (cbAUTO_DISP.Checked || cbAUTO_ACCPT.Checked || cbAUTO_EJCT.Checked || cbAUTO_CPTR.Checked || cbLOOP.Checked) cbAUTO_STATUS.Checked = true;
+    }
+
+    //DISPENSE OR ACCEPT, EACH WITH EJECT OR CAPTURE; AUTO CYCLE RUNS ALONE
+    private void cbAUTO_DISP_CheckedChanged(object sender, System.EventArgs e)
+    {
+      if (cbAUTO_DISP.Checked) cbAUTO_ACCPT.Checked = cbLOOP.Checked = false;
+      AutoTest();
+    }
+
+    private void cbAUTO_ACCPT_CheckedChanged(object sender, System.EventArgs e)
+    {
+      if (cbAUTO_ACCPT.Checked) cbAUTO_DISP.Checked = cbLOOP.Checked = false;
+      AutoTest();
+    }
+
+    private void cbAUTO_EJCT_CheckedChanged(object sender, System.EventArgs e)
+    {
+      if (cbAUTO_EJCT.Checked) cbAUTO_CPTR.Checked = cbLOOP.Checked = false;
+      AutoTest();
+    }
+
+    private void cbAUTO_CPTR_CheckedChanged(object sender, System.EventArgs e)
+    {
+      if (cbAUTO_CPTR.Checked) cbAUTO_EJCT.Checked = cbLOOP.Checked = false;
+      AutoTest();
+    }
+
+    private void cbLOOP_CheckedChanged(object sender, System.EventArgs e)
+    {
+      if (cbLOOP.Checked) cbAUTO_DISP.Checked = cbAUTO_ACCPT.Checked = cbAUTO_EJCT.Checked = cbAUTO_CPTR.Checked = false;
+      AutoTest();
+    }
+
+    private void btnOBBEBEX_DATA_Click(object sender, System.EventArgs e)
+    {
+      if (AutoStatusEvent || EEPROM_ACCESS) return;
+
+      //READ EVERY USER EEPROM ADDRESS IN TURN, EACH REPLY ASKS FOR THE NEXT
+      EEPROM_ACCESS = true;
+      READING_EEPROM_FLAG = false;
+      EEPROM_ADDRESS = EEPROM_FIRST_ADDRESS;
+      frmOBBEBEX_CONFIG_VIEW.EEPROM_DATA_ALL = "";
+      Get_All_OBBEBEX_Data();
+    }
+
+    private void Get_All_OBBEBEX_Data()
+    {
+      //KEEP THE VALUE OF THE ADDRESS JUST READ
+      if (READING_EEPROM_FLAG)
+      {
+        frmOBBEBEX_CONFIG_VIEW.EEPROM_DATA_ALL = frmOBBEBEX_CONFIG_VIEW.EEPROM_DATA_ALL + "Address " + EEPROM_ADDRESS.ToString("X2") + ": " + EEPROM_DATA + "," + Environment.NewLine;
+        EEPROM_ADDRESS++;
+      }
+
+      if (EEPROM_ADDRESS <= EEPROM_LAST_ADDRESS)
+      {
+        READING_EEPROM_FLAG = true;
+        InitTimeOut();
+        clsOBBEBEX.MANUAL_CMD("RU" + EEPROM_ADDRESS.ToString("X2"));
+        return;
+      }
+
+      READING_EEPROM_FLAG = false;
+      EEPROM_ACCESS = false;
+      frmOBBEBEX_CONFIG_VIEW EEPROM_VIEW = new frmOBBEBEX_CONFIG_VIEW();
+      EEPROM_VIEW.ShowDialog();
+    }
+
+    //================================ MIFARE =================================
+
+    //THE ASCII FORM OF A MIFARE MESSAGE; ITS DECIMAL, HEX AND COMMAND FORMS GO TO clsMIFARE
+    private string Do_Mifare_Output(string thisCOMMAND)
+    {
+      clsMIFARE.Mifare_Output = ASCII2STR(thisCOMMAND);
+      clsMIFARE.Mifare_Dec_Output = clsSYSTEM.DEC_Output;
+      clsMIFARE.Mifare_Hex_Output = clsSYSTEM.HEX_Output;
+      clsMIFARE.Mifare_Cmd_Output = clsMIFARE.Mifare_Output;
+      if (thisCOMMAND == "c") clsMIFARE.Mifare_Cmd_Output = "CONTINUOUS READ " + (clsMIFARE.Mifare_Continuous_Read_ON_OFF ? "ON" : "OFF");
+      else if (thisCOMMAND == "s") clsMIFARE.Mifare_Cmd_Output = "SELECT CARD";
+      else if (thisCOMMAND == "l") clsMIFARE.Mifare_Cmd_Output = "LOGIN";
+      else if (thisCOMMAND.StartsWith("rb") && thisCOMMAND.Length == 4) clsMIFARE.Mifare_Cmd_Output = "READ BLOCK <" + thisCOMMAND.Substring(2, 2) + ">";
+      else if (thisCOMMAND.StartsWith("wb") && thisCOMMAND.Length >= 4) clsMIFARE.Mifare_Cmd_Output = "WRITE BLOCK <" + thisCOMMAND.Substring(2, 2) + "> <" + thisCOMMAND.Substring(4) + ">";
+      return clsMIFARE.Mifare_Output;
+    }
+
+    private void Write_RX_data_MIFARE(string Data_to_Show)
+    {
+      if (tbMIFARE_OUTPUT.InvokeRequired)
+      {
+        mifaresettextcallback d = new mifaresettextcallback(Write_RX_data_MIFARE);
+        this.Invoke(d, new object[] { Data_to_Show });
+        return;
+      }
+      Add_Comms_Line(tbMIFARE_OUTPUT, columnHeader5, " [RX] - " + Do_Mifare_Output(Data_to_Show), Color.Red);
+      Add_Comms_Line(tbDEC_MIFARE, columnHeader6, " [RX] - " + clsMIFARE.Mifare_Dec_Output, Color.Red);
+      Add_Comms_Line(tbHEX_MIFARE, columnHeader7, " [RX] - " + clsMIFARE.Mifare_Hex_Output, Color.Red);
+      Add_Comms_Line(tbCMD_MIFARE, columnHeader8, " [RX] - " + clsMIFARE.Mifare_Cmd_Output, Color.Red);
+      //A BLOCK READ'S HEX REPLY IS SHOWN AS TEXT
+      if (clsMIFARE.MifareReadRequested) tbMIFARE_CARD_DATA.Text = clsMIFARE.CARD_DATA(Data_to_Show);
+    }
+
+    private void btnCONTINUOUS_Click(object sender, System.EventArgs e)
+    {
+      clsMIFARE.Mifare_Continuous_Read_ON_OFF = !clsMIFARE.Mifare_Continuous_Read_ON_OFF;
+      Write_TX_data_MIFARE(clsMIFARE.CMD_CONTINUOUS());
+    }
+
+    private void btnSELECT_Click(object sender, System.EventArgs e)
+    {
+      Write_TX_data_MIFARE(clsMIFARE.CMD_SELECT());
+    }
+
+    private void btnLOGIN_Click(object sender, System.EventArgs e)
+    {
+      Write_TX_data_MIFARE(clsMIFARE.CMD_LOGIN());
+    }
+
+    private void btnREAD_MIF_Click(object sender, System.EventArgs e)
+    {
+      clsMIFARE.MifareReadBlock = rb_BLOCK4.Checked ? "04" : "05";
+      tbMIFARE_CARD_DATA.Text = "";
+      Write_TX_data_MIFARE(clsMIFARE.READ_BLOCK());
+    }
+
+    private void btnWRITE_MIF_Click(object sender, System.EventArgs e)
+    {
+      clsMIFARE.MifareWriteBlock = rb_BLOCK4.Checked ? "04" : "05";
+      Write_TX_data_MIFARE(clsMIFARE.WRITE_BLOCK(tbMIFARE_DATA2_WRITE.Text));
+    }
+
+    private void btnCLR_MIF_Click(object sender, System.EventArgs e)
+    {
+      tbMIFARE_OUTPUT.Items.Clear();
+      tbDEC_MIFARE.Items.Clear();
+      tbHEX_MIFARE.Items.Clear();
+      tbCMD_MIFARE.Items.Clear();
+    }
+
+    private void tbMIFARE_DATA2_WRITE_KeyPress(object sender, KeyPressEventArgs e)
+    {
+      Text_Key_Only(e);
+    }
+
+    private void tbMIFARE_DATA2_WRITE_TextChanged(object sender, System.EventArgs e)
+    {
+      //A BLOCK HOLDS 16 BYTES
+      Cut_Text(tbMIFARE_DATA2_WRITE, 16);
+    }
+
+    //=============================== GEMCORE =================================
+
+    private void Write_RX_Data_GEMCORE(string Data_to_Show)
+    {
+      if (tbGEMCORE_OUTPUT.InvokeRequired)
+      {
+        GemCoresettextcallback d = new GemCoresettextcallback(Write_RX_Data_GEMCORE);
+        this.Invoke(d, new object[] { Data_to_Show });
+        return;
+      }
+      //"60", LENGTH, READER STATUS, [CARD DATA AND ITS 2 STATUS BYTES], CHECKSUM, ETX
+      string CMD_TEXT = "READER STATUS <" + Data_to_Show.Substring(4, 2) + ">";
+      if (Data_to_Show.Length >= 15) CMD_TEXT = CMD_TEXT + " CARD STATUS <" + Data_to_Show.Substring(Data_to_Show.Length - 7, 4) + ">";
+      Add_Comms_Line(tbGEMCORE_OUTPUT, columnHeader9, " [RX] - " + ASCII2STR(Data_to_Show), Color.Red);
+      Add_Comms_Line(tbDEC_GEM, columnHeader11, " [RX] - " + clsSYSTEM.DEC_Output, Color.Red);
+      Add_Comms_Line(tbHEX_GEM, columnHeader12, " [RX] - " + clsSYSTEM.HEX_Output, Color.Red);
+      Add_Comms_Line(tbCMD_GEM, columnHeader13, " [RX] - " + CMD_TEXT, Color.Red);
+    }
+
+    private void Show_GEMCORE_Memory(string thisTEXT)
+    {
+      if (tbGEMCORE_DATA_2READ.InvokeRequired)
+      {
+        GemCoreMemtextcallback d = new GemCoreMemtextcallback(Show_GEMCORE_Memory);
+        this.Invoke(d, new object[] { thisTEXT });
+        return;
+      }
+      tbGEMCORE_DATA_2READ.Text = thisTEXT;
+    }
+
+    //FRAMES A GEMCORE COMMAND, SENDS IT AND LOGS IT
+    private void Send_GEMCORE(string thisCOMMAND)
+    {
+      clsHARDWARE.CommunicateWith(clsHARDWARE.GEMCORE, thisCOMMAND, 1, 0);
+      ThreadSafeGemcoreTXupdate(clsGEMCORE.GemcoreCommandToDisplay);
+    }
+
+    private void bntGEM_ON_Click(object sender, System.EventArgs e)
+    {
+      Send_GEMCORE(clsGEMCORE.CMD_PowerUp);
+    }
+
+    private void btnGEM_OFF_Click(object sender, System.EventArgs e)
+    {
+      Send_GEMCORE(clsGEMCORE.CMD_PowerDown);
+    }
+
+    private void btn_GEM_CODE_Click(object sender, System.EventArgs e)
+    {
+      frmGEMCORE_ENTER_CODE CODE_FORM = new frmGEMCORE_ENTER_CODE();
+      if (CODE_FORM.ShowDialog() != DialogResult.OK) return;
+      //PRESENT SECURITY CODE 0 (CSC0)
+      Send_GEMCORE(clsGEMCORE.CMD_APDU_CMD + clsGEMCORE.CMD_APDU_VERIFY + clsGEMCORE.CMD_APDU_P1 + clsGEMCORE.CMD_APDU_CSC0_LOC + clsGEMCORE.CMD_APDU_LC + clsGEMCORE.Gemcore_Security_Code);
+    }
+
+    private void btn_GEM_READ_Click(object sender, System.EventArgs e)
+    {
+      //READ 8 BYTES FROM THE LOCATION
+      tbGEMCORE_DATA_2READ.Text = "";
+      clsGEMCORE.Reading_Address_Location = true;
+      Send_GEMCORE(clsGEMCORE.CMD_APDU_CMD + clsGEMCORE.CMD_APDU_READ + clsGEMCORE.CMD_APDU_P1 + READ_ADDRESS.ToString("X2") + "08");
+    }
+
+    private void btn_GEM_WRITE_Click(object sender, System.EventArgs e)
+    {
+      //THE 8 CHARACTERS (SPACE PADDED) GO AS TWO 4 BYTE WORDS TO THE LOCATION READ BACK BY READ
+      string THESE_CHARS = tbGEMCORE_DATA2WRITE.Text.PadRight(8);
+      clsGEMCORE.Writing_Address_Location = true;
+      for (int WORD = 0; WORD < 2; WORD++)
+      {
+        WRITE_ADDRESS = READ_ADDRESS + WORD;
+        GEMCORE_THESE_CHARS = THESE_CHARS.Substring(WORD * 4, 4);
+        clsGEMCORE.DataToWrite = "";
+        foreach (char LETTER in GEMCORE_THESE_CHARS) clsGEMCORE.DataToWrite = clsGEMCORE.DataToWrite + ((int)LETTER).ToString("X2");
+        Send_GEMCORE(clsGEMCORE.CMD_APDU_CMD + clsGEMCORE.CMD_APDU_WRITE + clsGEMCORE.CMD_APDU_P1 + WRITE_ADDRESS.ToString("X2") + clsGEMCORE.CMD_APDU_LC + clsGEMCORE.DataToWrite);
+      }
+      clsGEMCORE.Writing_Address_Location = false;
+    }
+
+    private void button2_Click(object sender, System.EventArgs e)
+    {
+      tbGEMCORE_OUTPUT.Items.Clear();
+      tbDEC_GEM.Items.Clear();
+      tbHEX_GEM.Items.Clear();
+      tbCMD_GEM.Items.Clear();
+    }
+
+    private void tbGEMCORE_DATA2WRITE_KeyPress(object sender, KeyPressEventArgs e)
+    {
+      Text_Key_Only(e);
+    }
+
+    private void tbGEMCORE_DATA2WRITE_TextChanged(object sender, System.EventArgs e)
+    {
+      //ONE WRITE HOLDS 8 CHARACTERS
+      Cut_Text(tbGEMCORE_DATA2WRITE, 8);
     }
 
   }

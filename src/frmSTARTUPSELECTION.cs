@@ -163,9 +163,9 @@ namespace VelmeRix
             {
                 btnPREVIOUS_CFG.Enabled = false;
             }
-            // Length is tested first so that Substring cannot throw on a file shorter than 3
+            // Length is tested first so that Substring cannot throw on a file shorter than 7
             // characters.
-            if(clsSYSTEM.SetUpFileREAD.Length < 3 || clsSYSTEM.SetUpFileREAD.Substring(0, 3) != "OBBEBEX")
+            if(clsSYSTEM.SetUpFileREAD.Length < 7 || clsSYSTEM.SetUpFileREAD.Substring(0, 7) != "OBBEBEX")
             {
                 btnPREVIOUS_CFG.Enabled = false;
             }
