@@ -1860,7 +1860,6 @@ namespace VelmeRix
             this.Controls.Add(this.gbMIFARE);
             this.Controls.Add(this.gbMECH);
             this.DoubleBuffered = true;
-            this.Enabled = false;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "frmMAIN";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

@@ -907,7 +907,7 @@ namespace VelmeRix
     private void frmMAIN_Load(object sender, System.EventArgs e)
     {
       GetSystemInfo();
-      frmAUTOSCAN.SoftwareDetails = "OBBEBEX/MCE Control Software Version: " + Application.ProductVersion;
+      frmAUTOSCAN.SoftwareDetails = "Software Version: " + Application.ProductVersion;
 
       //RESTORE THE ACTIVE HELP CHOICE - HELP STAYS ON WHEN NONE WAS SAVED
       string HELP_LINE = HELP_CFG_ON;
@@ -950,9 +950,11 @@ namespace VelmeRix
       HardwareConfig(clsSYSTEM.HardwareConfigDone);
     }
 
-    //SHOWS AND ENABLES THE PANEL OF EACH DEVICE FOUND, OR HIDES THEM ALL WHILE CONFIGURING
+    //SHOWS AND ENABLES THE PANEL OF EACH DEVICE FOUND, OR HIDES THEM ALL AND DISABLES THE WINDOW
+    //WHILE CONFIGURING (DISABLED HERE, ONCE SHOWN: MONO'S WINDOW CREATED DISABLED NEVER TAKES INPUT)
     private void HardwareConfig(bool thisSTATE)
     {
+      this.Enabled = thisSTATE;
       gbMECH.Enabled = gbMECH.Visible = thisSTATE && clsOBBEBEX.OBBEBEX_Present;
       gbMIFARE.Enabled = gbMIFARE.Visible = thisSTATE && clsMIFARE.Mifare_Present;
       gbGEMCORE.Enabled = gbGEMCORE.Visible = thisSTATE && clsGEMCORE.Gemcore_Present;
@@ -1489,9 +1491,9 @@ namespace VelmeRix
         this.Invoke(d, new object[] { Data_to_Show });
         return;
       }
-      //"60", LENGTH, READER STATUS, [CARD DATA AND ITS 2 STATUS BYTES], CHECKSUM, ETX
+      //"60", LENGTH, READER STATUS, [DATA FROM THE CARD], CHECKSUM, ETX
       string CMD_TEXT = "READER STATUS <" + Data_to_Show.Substring(4, 2) + ">";
-      if (Data_to_Show.Length >= 15) CMD_TEXT = CMD_TEXT + " CARD STATUS <" + Data_to_Show.Substring(Data_to_Show.Length - 7, 4) + ">";
+      if (Data_to_Show.Length > 9) CMD_TEXT = CMD_TEXT + " DATA <" + Data_to_Show.Substring(6, Data_to_Show.Length - 9) + ">";
       Add_Comms_Line(tbGEMCORE_OUTPUT, columnHeader9, " [RX] - " + ASCII2STR(Data_to_Show), Color.Red);
       Add_Comms_Line(tbDEC_GEM, columnHeader11, " [RX] - " + clsSYSTEM.DEC_Output, Color.Red);
       Add_Comms_Line(tbHEX_GEM, columnHeader12, " [RX] - " + clsSYSTEM.HEX_Output, Color.Red);

@@ -93,13 +93,14 @@ namespace VelmeRix.Stubs
             StopBits = Parity == Parity.None ? StopBits.Two : StopBits.One;
         }
 
-        void Framed(string body)
+        // A framed reply; ENQ repeats the last RU or WU reply (status and configuration are asked afresh).
+        string Framed(string body)
         {
             string frame = body + ETX;
             char bcc = '\0';
             foreach (char c in frame) bcc ^= c;
-            LastReply = STX + frame + bcc;
-            Send(LastReply);
+            Send(STX + frame + bcc);
+            return STX + frame + bcc;
         }
 
         public override void Receive(string data)
@@ -209,7 +210,7 @@ namespace VelmeRix.Stubs
         void ReadUser(string value)
         {
             int address = value.Length == 2 ? Address(value) : -1;
-            Framed("RU" + (address == -1 ? "X1" : Eeprom[address]));
+            LastReply = Framed("RU" + (address == -1 ? "X1" : Eeprom[address]));
         }
 
         // After answering at the old settings, a change of 20 or 21 moves the device to the new ones.
@@ -218,11 +219,11 @@ namespace VelmeRix.Stubs
             int address = value.Length == 4 && IsHex(value) ? Address(value) : -1;
             if (address == -1)
             {
-                Framed("WUX1");
+                LastReply = Framed("WUX1");
                 return;
             }
             Eeprom[address] = value.Substring(2, 2);
-            Framed("WU" + Eeprom[address]);
+            LastReply = Framed("WU" + Eeprom[address]);
             FollowEeprom();
         }
     }
