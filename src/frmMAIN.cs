@@ -950,11 +950,9 @@ namespace VelmeRix
       HardwareConfig(clsSYSTEM.HardwareConfigDone);
     }
 
-    //SHOWS AND ENABLES THE PANEL OF EACH DEVICE FOUND, OR HIDES THEM ALL AND DISABLES THE WINDOW
-    //WHILE CONFIGURING (DISABLED HERE, ONCE SHOWN: MONO'S WINDOW CREATED DISABLED NEVER TAKES INPUT)
+    //SHOWS AND ENABLES THE PANEL OF EACH DEVICE FOUND, OR HIDES THEM ALL WHILE CONFIGURING
     private void HardwareConfig(bool thisSTATE)
     {
-      this.Enabled = thisSTATE;
       gbMECH.Enabled = gbMECH.Visible = thisSTATE && clsOBBEBEX.OBBEBEX_Present;
       gbMIFARE.Enabled = gbMIFARE.Visible = thisSTATE && clsMIFARE.Mifare_Present;
       gbGEMCORE.Enabled = gbGEMCORE.Visible = thisSTATE && clsGEMCORE.Gemcore_Present;
@@ -972,13 +970,7 @@ namespace VelmeRix
     private void Auto_Detect_Hardware_Config()
     {
       frmHWD HWD_FORM = new frmHWD();
-      if (HWD_FORM.ShowDialog() == DialogResult.Yes)
-      {
-        clsSYSTEM.HardwareConfigDone = false;
-        frmAUTOSCAN SCAN_FORM = new frmAUTOSCAN();
-        SCAN_FORM.ShowDialog();
-        if (clsSYSTEM.HardwareConfigDone) return;
-      }
+      if (HWD_FORM.ShowDialog() == DialogResult.Yes && Scan_For_Hardware()) return;
       //CANCELLED - SHOW THE STARTUP SELECTION AGAIN
       StartUpTimer -= 1;
       timer1.Enabled = true;
@@ -991,16 +983,22 @@ namespace VelmeRix
       clsMIFARE.Mifare_Manual_Config_Selected = false;
       clsGEMCORE.Gemcore_Manual_Config_Selected = false;
       frmMANUAL_CONFIG MANUAL_FORM = new frmMANUAL_CONFIG();
-      if (MANUAL_FORM.ShowDialog() == DialogResult.OK)
-      {
-        clsSYSTEM.HardwareConfigDone = false;
-        frmAUTOSCAN SCAN_FORM = new frmAUTOSCAN();
-        SCAN_FORM.ShowDialog();
-        if (clsSYSTEM.HardwareConfigDone) return;
-      }
+      if (MANUAL_FORM.ShowDialog() == DialogResult.OK && Scan_For_Hardware()) return;
       //CANCELLED - SHOW THE STARTUP SELECTION AGAIN
       StartUpTimer -= 1;
       timer1.Enabled = true;
+    }
+
+    //frmAUTOSCAN CHECKS THE HARDWARE; NOTHING COUNTS AS PRESENT OR CONFIGURED UNTIL IT IS FOUND AGAIN
+    private bool Scan_For_Hardware()
+    {
+      clsOBBEBEX.OBBEBEX_Present = false;
+      clsMIFARE.Mifare_Present = false;
+      clsGEMCORE.Gemcore_Present = false;
+      clsSYSTEM.HardwareConfigDone = false;
+      frmAUTOSCAN SCAN_FORM = new frmAUTOSCAN();
+      SCAN_FORM.ShowDialog();
+      return clsSYSTEM.HardwareConfigDone;
     }
 
     private void frmMAIN_FormClosing(object sender, FormClosingEventArgs e)
