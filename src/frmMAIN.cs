@@ -970,7 +970,9 @@ namespace VelmeRix
     private void Auto_Detect_Hardware_Config()
     {
       frmHWD HWD_FORM = new frmHWD();
-      if (HWD_FORM.ShowDialog() == DialogResult.Yes && Scan_For_Hardware()) return;
+      DialogResult HWD_RESULT = HWD_FORM.ShowDialog();
+      HWD_FORM.Dispose();
+      if (HWD_RESULT == DialogResult.Yes && Scan_For_Hardware()) return;
       //CANCELLED - SHOW THE STARTUP SELECTION AGAIN
       StartUpTimer -= 1;
       timer1.Enabled = true;
@@ -983,7 +985,9 @@ namespace VelmeRix
       clsMIFARE.Mifare_Manual_Config_Selected = false;
       clsGEMCORE.Gemcore_Manual_Config_Selected = false;
       frmMANUAL_CONFIG MANUAL_FORM = new frmMANUAL_CONFIG();
-      if (MANUAL_FORM.ShowDialog() == DialogResult.OK && Scan_For_Hardware()) return;
+      DialogResult MANUAL_RESULT = MANUAL_FORM.ShowDialog();
+      MANUAL_FORM.Dispose();
+      if (MANUAL_RESULT == DialogResult.OK && Scan_For_Hardware()) return;
       //CANCELLED - SHOW THE STARTUP SELECTION AGAIN
       StartUpTimer -= 1;
       timer1.Enabled = true;
@@ -998,6 +1002,7 @@ namespace VelmeRix
       clsSYSTEM.HardwareConfigDone = false;
       frmAUTOSCAN SCAN_FORM = new frmAUTOSCAN();
       SCAN_FORM.ShowDialog();
+      SCAN_FORM.Dispose();
       return clsSYSTEM.HardwareConfigDone;
     }
 
@@ -1281,6 +1286,7 @@ namespace VelmeRix
     {
       frmCONFIG_VIEWER VIEWER = new frmCONFIG_VIEWER();
       VIEWER.ShowDialog();
+      VIEWER.Dispose();
     }
 
     //TESTING - EACH BOX ACTS ON THE STATUS JUST RECEIVED, ONE COMMAND PER STATUS
@@ -1396,6 +1402,7 @@ namespace VelmeRix
       EEPROM_ACCESS = false;
       frmOBBEBEX_CONFIG_VIEW EEPROM_VIEW = new frmOBBEBEX_CONFIG_VIEW();
       EEPROM_VIEW.ShowDialog();
+      EEPROM_VIEW.Dispose();
     }
 
     //================================ MIFARE =================================
@@ -1529,7 +1536,9 @@ namespace VelmeRix
     private void btn_GEM_CODE_Click(object sender, System.EventArgs e)
     {
       frmGEMCORE_ENTER_CODE CODE_FORM = new frmGEMCORE_ENTER_CODE();
-      if (CODE_FORM.ShowDialog() != DialogResult.OK) return;
+      DialogResult CODE_RESULT = CODE_FORM.ShowDialog();
+      CODE_FORM.Dispose();
+      if (CODE_RESULT != DialogResult.OK) return;
       //PRESENT SECURITY CODE 0 (CSC0)
       Send_GEMCORE(clsGEMCORE.CMD_APDU_CMD + clsGEMCORE.CMD_APDU_VERIFY + clsGEMCORE.CMD_APDU_P1 + clsGEMCORE.CMD_APDU_CSC0_LOC + clsGEMCORE.CMD_APDU_LC + clsGEMCORE.Gemcore_Security_Code);
     }

@@ -42,8 +42,16 @@ namespace VelmeRix.Tests
 
         public static string Ase(string file) { return Path.Combine("C:", "ASE", file); }
 
-        public static void Do(Action action) { Pump.Invoke(action); }
-        public static T Get<T>(Func<T> read) { T value = default(T); Pump.Invoke((Action)(() => value = read())); return value; }
+        // Forms and drawing objects left behind are finalized while the UI thread waits: libgdiplus
+        // may not be used from the finalizer thread and the UI thread at once (the test host crashes).
+        static void Settle()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        public static void Do(Action action) { Pump.Invoke((Action)(() => { Settle(); action(); })); }
+        public static T Get<T>(Func<T> read) { T value = default(T); Do(() => value = read()); return value; }
         // For a press that opens a modal dialog: the UI thread stays in the dialog's loop.
         public static void Post(Action action) { Pump.BeginInvoke(action); }
 
