@@ -553,6 +553,7 @@ namespace VelmeRix
           }
         }
 
+        SELECTION_FORM.Dispose();
         SELECTION_FORM = null;
         this.Enabled = true;
       }
