@@ -30,9 +30,6 @@ namespace VelmeRix
             frmAUTOHELP frmHELP = new frmAUTOHELP();
             // Shown modally, so this form waits until the help is closed.
             frmHELP.ShowDialog();
-            // A dialog is not disposed by closing it; left to the finalizer it can crash Mono's
-            // drawing library.
-            frmHELP.Dispose();
         }
         private void btnSEARCH_AUTO_Click(object sender, EventArgs e)
         {

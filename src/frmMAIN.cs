@@ -553,7 +553,6 @@ namespace VelmeRix
           }
         }
 
-        SELECTION_FORM.Dispose();
         SELECTION_FORM = null;
         this.Enabled = true;
       }

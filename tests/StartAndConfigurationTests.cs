@@ -29,8 +29,6 @@ namespace VelmeRix.Tests
             Do(() => clsSYSTEM.Configuration_Selection_Type = 3);
             Post(() => Call(main, "Auto_Detect_Hardware_Config"));
             Form hwd = Open("frmHWD");
-            Press(hwd, "btnHELP_AUTO");
-            Click(Open("frmAUTOHELP"), "btnHELP_OK");
             Press(hwd, "btnSEARCH_AUTO");
             Form scan = Open("frmAUTOSCAN");
             WaitFor(() => C<Button>(scan, "btnOK").Enabled, 150);

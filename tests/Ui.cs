@@ -92,8 +92,11 @@ namespace VelmeRix.Tests
         }
 
         // A main window shown as Program.Main shows it; without the start-up timers unless asked.
+        // As in the program, one main window at a time listens to the devices.
         public static frmMAIN NewMain(bool startUp = false)
         {
+            if (Shared != null && !Shared.IsDisposed) Do(() => Shared.Close());
+            Shared = null;
             return Get(() =>
             {
                 frmMAIN main = new frmMAIN();
@@ -131,10 +134,9 @@ namespace VelmeRix.Tests
         public static frmMAIN Configured()
         {
             if (Shared != null && !Shared.IsDisposed && clsSERIAL.OBBEBEX_Port.IsOpen && clsSERIAL.Mifare_Port.IsOpen && clsSERIAL.GEMCORE_Port.IsOpen) return Shared;
-            if (Shared != null) Do(() => Shared.Close());
-            Shared = NewMain();
-            LoadPrevious(Shared, GOOD_CONFIG);
-            return Shared;
+            frmMAIN main = NewMain();
+            LoadPrevious(main, GOOD_CONFIG);
+            return Shared = main;
         }
 
         // Answers the message box that is showing, after checking its caption.
