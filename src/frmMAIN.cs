@@ -1555,7 +1555,6 @@ namespace VelmeRix
     {
       //THE 8 CHARACTERS (SPACE PADDED) GO AS TWO 4 BYTE WORDS TO THE LOCATION READ BACK BY READ
       string THESE_CHARS = tbGEMCORE_DATA2WRITE.Text.PadRight(8);
-      clsGEMCORE.Writing_Address_Location = true;
       for (int WORD = 0; WORD < 2; WORD++)
       {
         WRITE_ADDRESS = READ_ADDRESS + WORD;
@@ -1564,7 +1563,6 @@ namespace VelmeRix
         foreach (char LETTER in GEMCORE_THESE_CHARS) clsGEMCORE.DataToWrite = clsGEMCORE.DataToWrite + ((int)LETTER).ToString("X2");
         Send_GEMCORE(clsGEMCORE.CMD_APDU_CMD + clsGEMCORE.CMD_APDU_WRITE + clsGEMCORE.CMD_APDU_P1 + WRITE_ADDRESS.ToString("X2") + clsGEMCORE.CMD_APDU_LC + clsGEMCORE.DataToWrite);
       }
-      clsGEMCORE.Writing_Address_Location = false;
     }
 
     private void button2_Click(object sender, System.EventArgs e)
