@@ -52,6 +52,11 @@ namespace VelmeRix
         private static bool OBBEBEX_PORT_HAS_BEEN_SETUP = false;
         private static bool GEMCORE_PORT_HAS_BEEN_SETUP = false;
         private static bool MIFARE_PORT_HAS_BEEN_SETUP = false;
+        /// <summary>
+        /// Set by Cancel: the searches stop at their next step, closing the port they had open, and
+        /// nothing more is written to the closed dialog.
+        /// </summary>
+        private bool SEARCH_CANCELLED = false;
 
         public frmAUTOSCAN()
         {
@@ -69,6 +74,7 @@ namespace VelmeRix
 
         private void btnCNCL_Click(System.Object sender, System.EventArgs e)
         {
+            SEARCH_CANCELLED = true;
             this.Close();
         }
 
@@ -90,10 +96,11 @@ namespace VelmeRix
         /// </summary>
         private void Write_To_The_Config_Window(string thisTEXT)
         {
+            if (SEARCH_CANCELLED) return;
             if (tbAUTOPROG.InvokeRequired)
             {
                 settextcallback d = new settextcallback(Write_To_The_Config_Window);
-                this.Invoke(d, new object[] { thisTEXT });
+                tbAUTOPROG.Invoke(d, new object[] { thisTEXT });
             }
             else
             {
@@ -108,10 +115,11 @@ namespace VelmeRix
 
         private void SET_OK_Button_Status(bool BUTTON_STATUS)
         {
+            if (SEARCH_CANCELLED) return;
             if (btnOK.InvokeRequired)
             {
                 set_OK_Button_callback d = new set_OK_Button_callback(SET_OK_Button_Status);
-                this.Invoke(d, new object[] { BUTTON_STATUS });
+                btnOK.Invoke(d, new object[] { BUTTON_STATUS });
             }
             else
             {
@@ -121,6 +129,7 @@ namespace VelmeRix
 
         private void UpdateProgressBar(int thisPROG)
         {
+            if (SEARCH_CANCELLED) return;
             // The bar is only used in automatic mode; the manual and previous-settings paths call
             // the same search code but show no progress.
             if (clsSYSTEM.Configuration_Selection_Type != AUTOcnst)
@@ -132,7 +141,7 @@ namespace VelmeRix
             if (progressBar1.InvokeRequired)
             {
                 setvaluecallback d = new setvaluecallback(UpdateProgressBar);
-                this.Invoke(d, new object[] { thisPROG });
+                progressBar1.Invoke(d, new object[] { thisPROG });
             }
             else
             {
@@ -371,7 +380,7 @@ namespace VelmeRix
                 // settings for each step; 99 is passed instead for the single manual setting.
                 int Baudcount = 12;
                 Write_To_The_Config_Window("Searching: " + COMPortName.ToString());
-                while (Baudcount > 0)
+                while (Baudcount > 0 && !SEARCH_CANCELLED)
                 {
                     // Each successful open sets up the port again and adds another DataReceived
                     // subscription; the received-data buffer is cleared before each attempt, so
@@ -385,7 +394,7 @@ namespace VelmeRix
                         {
                             int check_count = 5;
                             clsSERIAL.SerialDataReceived1 = "";
-                            while (check_count > 0)
+                            while (check_count > 0 && !SEARCH_CANCELLED)
                             {
                                 // Progress within one port is check (1..5) + attempt offset
                                 // (0,5,10) + baud offset (0..165, 15 per step), then 180 per port
@@ -451,7 +460,7 @@ namespace VelmeRix
                 }
                 clsSERIAL.OBBEBEX_Port.PortName = "N/A";
                 clsSYSTEM.SetUpFile = "OBBEBEX,,,,,";
-                OBBEBEX_NotFound();
+                if (!SEARCH_CANCELLED) OBBEBEX_NotFound();
             }
         }
 
@@ -536,7 +545,7 @@ namespace VelmeRix
             // Search_for_Mifare.
             while (clsMIFARE.Search_for_Mifare)
             {
-                while (Counter != 0)
+                while (Counter != 0 && !SEARCH_CANCELLED)
                 {
                     Counter--;
                     COMPortName = clsSERIAL.PortNames[Counter];
@@ -552,7 +561,7 @@ namespace VelmeRix
                             MIFARE_PORT_HAS_BEEN_SETUP = true;// set to true so it can be closed when exiting (if no MIFARE found).
                             clsSERIAL.Mifare_Port.DataReceived += clsSERIAL.Mifare_Port_DataReceived_FUNCTION;
                             int attempt = 3;
-                            while (attempt > 0)
+                            while (attempt > 0 && !SEARCH_CANCELLED)
                             {
                                 step++;
                                 progress = progress + step;
@@ -718,7 +727,7 @@ namespace VelmeRix
             Write_To_The_Config_Window("Searching for Gemcore Hardware...");
             while (clsGEMCORE.Search_for_Gemcore)
             {
-                while (Counter != 0)
+                while (Counter != 0 && !SEARCH_CANCELLED)
                 {
                     Counter--;
                     COMPortName = clsSERIAL.PortNames[Counter];
@@ -731,7 +740,7 @@ namespace VelmeRix
                             GEMCORE_PORT_HAS_BEEN_SETUP = true; // set to true so it can be closed when exiting (if no GEMCORE found).
                             clsSERIAL.GEMCORE_Port.DataReceived += clsSERIAL.Gemcore_Port_DataReceived_FUNCTION;
                             int attempt = 3;
-                            while (attempt > 0)
+                            while (attempt > 0 && !SEARCH_CANCELLED)
                             {
                                 // SerialGemcoreDataReceived is cleared, but the test below reads
                                 // GemcoreDataReceived, which is cleared only once before the port

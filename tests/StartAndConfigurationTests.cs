@@ -50,6 +50,28 @@ namespace VelmeRix.Tests
         }
 
         [Fact]
+        public void Cancel_during_the_automatic_search_brings_the_selection_back_and_a_new_search_finds_all()
+        {
+            frmMAIN main = NewMain();
+            Do(() => clsSYSTEM.Configuration_Selection_Type = 3);
+            Post(() => Call(main, "Auto_Detect_Hardware_Config"));
+            Press(Open("frmHWD"), "btnSEARCH_AUTO");
+            Form scan = Open("frmAUTOSCAN");
+            WaitFor(() => C<TextBox>(scan, "tbAUTOPROG").Text.Contains("Searching: COM4"));
+            Click(scan, "btnCNCL");
+            WaitFor(() => !clsSERIAL.OBBEBEX_Port.IsOpen);
+            Press(Open("frmSTARTUPSELECTION"), "btnAUTO_CFG");
+            Press(Open("frmHWD"), "btnSEARCH_AUTO");
+            scan = Open("frmAUTOSCAN");
+            WaitFor(() => C<Button>(scan, "btnOK").Enabled, 150);
+            string shown = Text(scan, "tbAUTOPROG");
+            foreach (string line in new[] { "Model: MCE2", "Mifare found on: COM2", "GemCore found on: COM3" })
+                Assert.Contains(line, shown);
+            Click(scan, "btnOK");
+            Assert.True(Get(() => !main.IsDisposed && C<GroupBox>(main, "gbMECH").Visible && C<GroupBox>(main, "gbMIFARE").Visible && C<GroupBox>(main, "gbGEMCORE").Visible));
+        }
+
+        [Fact]
         public void Manual_configuration_checks_only_the_chosen_ports()
         {
             frmMAIN main = NewMain();
