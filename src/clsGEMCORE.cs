@@ -262,11 +262,11 @@ namespace VelmeRix
             while (Data2Convert.Length > 1)
             { //filter out anything < 32 or > 126
                 chr = Convert.ToChar(Data2Convert.Substring(0, 1));
-                // A control character at the front of a pair is replaced by "20", which decodes to
-                // a space and uses up only that one character, so later pairs stay aligned: "\n41"
-                // becomes "2041", giving " A".
+                // A control character, or one past 126, at the front of a pair is replaced by "20",
+                // which decodes to a space and uses up only that one character, so later pairs stay
+                // aligned: "\n41" becomes "2041", giving " A".
                 if (chr < (char)32) Data2Convert = "20" + Data2Convert.Remove(0, 1);
-                if (chr > (char)126) Data2Convert = "  " + Data2Convert.Remove(0, 1);
+                if (chr > (char)126) Data2Convert = "20" + Data2Convert.Remove(0, 1);
                 DATA_ENTRY2 = Data2Convert.Substring(0, 2);
                 Data2Convert = Data2Convert.Remove(0, 2);
                 // Non-hex pairs are turned into "00", and "00" is skipped, so both vanish from the
@@ -293,9 +293,9 @@ namespace VelmeRix
             clsSERIAL.GemcoreDataReceived = "";
             // The receive buffer is emptied before the send so earlier traffic is gone before the
             // reply comes in. The text returned is the same text that was sent.
-            clsHARDWARE.CommunicateWith(3, "c", 1, 1);
+            clsHARDWARE.CommunicateWith(3, CMD_PowerUp, 1, 1);
             //Return Text
-            return "c";
+            return CMD_PowerUp;
         }
     }
 }

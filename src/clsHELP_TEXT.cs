@@ -121,7 +121,7 @@ namespace VelmeRix
         /// The PIN text sets the code length as 4 digits, each typed as a two-character hexadecimal
         /// ASCII value, for 8 characters in all.
         /// </summary>
-        public static string BTN_PIN_gem_help { get { return "Enter security code 0 (CSC0)." + Environment.NewLine + "Card must be inserted and power applied." + Environment.NewLine + "4 digits long - each entered as the hexadecimal" + Environment.NewLine + "ASCII value - total of 8 characters." + Environment.NewLine + "For factory supplied cards use 'AAAAAAAAAA'."; } }
+        public static string BTN_PIN_gem_help { get { return "Enter security code 0 (CSC0)." + Environment.NewLine + "Card must be inserted and power applied." + Environment.NewLine + "4 digits long - each entered as the hexadecimal" + Environment.NewLine + "ASCII value - total of 8 characters." + Environment.NewLine + "For factory supplied cards use 'AAAAAAAA'."; } }
 
 
 

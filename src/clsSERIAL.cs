@@ -377,7 +377,7 @@ namespace VelmeRix
 					
 					
 				}
-				else if (SerialMifareDataReceived.Substring(SerialMifareDataReceived.Length - 1, 1) == clsSYSTEM.GetControlCharacterStr(0xA) && SerialMifareDataReceived.Substring(SerialMifareDataReceived.Length - 2, 1) == clsSYSTEM.GetControlCharacterStr(0xD))
+				else if (SerialMifareDataReceived.Length > 1 && SerialMifareDataReceived.Substring(SerialMifareDataReceived.Length - 1, 1) == clsSYSTEM.GetControlCharacterStr(0xA) && SerialMifareDataReceived.Substring(SerialMifareDataReceived.Length - 2, 1) == clsSYSTEM.GetControlCharacterStr(0xD))
 				{
  
 					clsMIFARE.Mifare_Response_Data = SerialMifareDataReceived;

@@ -484,9 +484,8 @@ namespace VelmeRix
         {
             Write_To_The_Config_Window("");
             Write_To_The_Config_Window("<<< NO OBBEBEX HARDWARE FOUND >>>");
-            // This can run on the search thread and sets btnOK.Enabled directly, not through
-            // SET_OK_Button_Status.
-            btnOK.Enabled = false;
+            // This can run on the search thread, so OK is set through SET_OK_Button_Status.
+            SET_OK_Button_Status(false);
             Search_for_MIFARE();
             // The Gemcore search always runs last and is the one that enables OK in automatic
             // mode, so it has to stay after the Mifare search.

@@ -47,8 +47,8 @@ namespace VelmeRix
             // Setting Location here overrides the CenterScreen start position set in the designer.
             this.Location = new System.Drawing.Point(Form_X_Pos, Form_Y_Pos);
 
-            // A missing or unreadable log file is ignored, and the EEPROM section below is still
-            // added.
+            // A missing or unreadable log file leaves the text empty, and the EEPROM section below
+            // is still added.
             try
             {
                 StreamReader myFileLOAD = new StreamReader("C:\\ASE\\OBBEBEX_MCE Config.txt");
@@ -58,6 +58,7 @@ namespace VelmeRix
             }
             catch
             {
+                Config_Data = "";
             }
             // The EEPROM block is always added after the log, so the text ends up as the log, a
             // header, then frmOBBEBEX_CONFIG_VIEW.EEPROM_DATA_ALL.
@@ -95,7 +96,8 @@ namespace VelmeRix
 
                 myFileSAVE.Close();
                 myFileSAVE.Dispose();
-                // The text is cleared only after a save. Closing with OK leaves it in place.
+                // The text is cleared after a save. Closing with OK leaves it in place until the
+                // viewer loads again.
                 Config_Data = "";
                 Close();
             }

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows;
 using System.Windows.Forms;
 using System.ComponentModel;
+using System.Linq;
 
 namespace VelmeRix 
 {
@@ -114,8 +115,8 @@ namespace VelmeRix
             {
                 return;
             }
-            // Reached only with at least 8 characters. TextChanged cuts longer text back to 8, so
-            // a typed code is exactly 8 upper-case hex digits.
+            // Reached only with at least 8 characters. TextChanged cuts longer text back to 8 and
+            // enables OK only for hex digits, so a code is exactly 8 hex digits.
             clsGEMCORE.Gemcore_Security_Code = tbENTER_CODE.Text;
             this.Close();
         }
@@ -127,17 +128,18 @@ namespace VelmeRix
         private void tbENTER_CODE_TextChanged(System.Object sender, EventArgs e)
         {
             // Text longer than 8 is cut back to 8. Assigning Text raises this event again with
-            // length 8, which also enables OK. Example: typing "a" after "1234ABCD" appends "A",
-            // giving 9 characters, and the text returns to "1234ABCD".
+            // length 8. OK is enabled only for 8 hex digits, so pasted text that is not hex is
+            // refused. Example: typing "a" after "1234ABCD" appends "A", giving 9 characters, and
+            // the text returns to "1234ABCD".
             if(tbENTER_CODE.Text.Length > 8)
             {
                 tbENTER_CODE.Text = tbENTER_CODE.Text.Substring(0, 8);
                 // Puts the caret back at the end, since the Text assignment above moves it.
                 tbENTER_CODE.SelectionStart = tbENTER_CODE.Text.Length;
                 tbENTER_CODE.ScrollToCaret();
-                btnOK_GEM_CODE.Enabled = true;
+                btnOK_GEM_CODE.Enabled = tbENTER_CODE.Text.All(Uri.IsHexDigit);
             }
-            else if(tbENTER_CODE.Text.Length == 8)
+            else if(tbENTER_CODE.Text.Length == 8 && tbENTER_CODE.Text.All(Uri.IsHexDigit))
             {
                 btnOK_GEM_CODE.Enabled = true;
             }
@@ -263,9 +265,11 @@ namespace VelmeRix
                 // Non-hex keys stay handled and add nothing.
                 return;
             }
-            // The digit always goes to the end of the text, whatever the caret position. Appending
-            // raises TextChanged, which enforces the 8-character limit.
+            // The digit always goes to the end of the text, whatever the caret position, and the
+            // caret follows it so Backspace can take it back. Appending raises TextChanged, which
+            // enforces the 8-character limit.
             tbENTER_CODE.Text += e.KeyChar;
+            tbENTER_CODE.SelectionStart = tbENTER_CODE.Text.Length;
         }
         #endregion
     }

@@ -30,6 +30,7 @@ namespace VelmeRix
             frmAUTOHELP frmHELP = new frmAUTOHELP();
             // Shown modally, so this form waits until the help is closed.
             frmHELP.ShowDialog();
+            frmHELP.Dispose();
         }
         private void btnSEARCH_AUTO_Click(object sender, EventArgs e)
         {

@@ -400,7 +400,7 @@ namespace VelmeRix
             tbLLS.Text = "LOW";
             tbLLS.BackColor = Color.Orange;
           }
-          else if (LLS_F == " ")
+          else if (LLS_F == "1" || LLS_F == " ")
           {
             tbLLS.Text = "NORMAL";
             tbLLS.BackColor = Color.Lime;
@@ -447,9 +447,8 @@ namespace VelmeRix
               clsSYSTEM.SystemPlatform = "Windows 95";
               break;
             case 10:
-              // Revision is an int, so its text can never equal "2222A". Both values that share
-              // minor version 10 show as Windows 98.
-              if (os.Version.Revision.ToString() == "2222A")
+              // Second Edition is build 2222 of minor version 10 (shown as "2222A").
+              if (os.Version.Build == 2222)
               {
                 clsSYSTEM.SystemPlatform = "Windows 98 Second Edition";
               }

@@ -180,6 +180,12 @@ namespace VelmeRix.Tests
                 Assert.Equal("STUCK|CONNECTED|OK|CLOSED|PWR UP|NORMAL", string.Join("|", fields.Select(f => C<TextBox>(main, f).Text)));
                 Assert.Equal(Color.Lime, C<TextBox>(main, "tbLLS").BackColor);
                 SetField(main, "AutoStatusEvent", true);
+                Call(main, "UpdateOutputWindow", "\x02SR000000\x03X");
+                SetField(main, "AutoStatusEvent", true);
+                Call(main, "UpdateOutputWindow", "\x02SR000001\x03X");
+                Assert.Equal("NORMAL", C<TextBox>(main, "tbLLS").Text);
+                Assert.Equal(Color.Lime, C<TextBox>(main, "tbLLS").BackColor);
+                SetField(main, "AutoStatusEvent", true);
                 Call(main, "UpdateOutputWindow", "NO RESPONSE - COMMAND TIMED OUT");
                 Assert.Equal("NO RESPONSE - COMMAND TIMED OUT|||||", string.Join("|", fields.Select(f => C<TextBox>(main, f).Text)));
                 main.Dispose();

@@ -25,6 +25,9 @@ namespace VelmeRix.Tests
         public void Mifare_writes_a_block_after_login_and_reads_it_back()
         {
             frmMAIN main = Configured();
+            // A receive event with nothing to read waits for the rest of a reply.
+            clsSERIAL.SerialMifareDataReceived = "";
+            clsSERIAL.Mifare_Port_DataReceived_FUNCTION(null, EventArgs.Empty);
             Mifare(main, "btnLOGIN");
             Do(() => { C<RadioButton>(main, "rb_BLOCK5").Checked = true; C<TextBox>(main, "tbMIFARE_DATA2_WRITE").Text = "HELLO"; });
             Mifare(main, "btnWRITE_MIF");
@@ -100,10 +103,24 @@ namespace VelmeRix.Tests
         public void Gemcore_reply_text_and_the_write_box_rules()
         {
             Assert.Equal("` GemCore R1.08 ", clsGEMCORE.Convert2Text("600E0047656D436F72652052312E30387F\x03"));
+            Assert.Equal(" A", clsGEMCORE.Convert2Text("\u008041"));
             frmMAIN main = Get(() => new frmMAIN());
             Type(main, "tbGEMCORE_DATA2WRITE", "GEM/CARD\r123");
             Assert.Equal("GEMCARD1", Text(main, "tbGEMCORE_DATA2WRITE"));
             Do(() => main.Dispose());
+
+            // The code box: the caret follows each digit (so Backspace takes it back), and OK
+            // is offered only for 8 hex digits.
+            Form code = Get(() => { Form form = new frmGEMCORE_ENTER_CODE(); form.Show(); return form; });
+            Type(code, "tbENTER_CODE", "aaab");
+            Assert.Equal(4, Get(() => C<TextBox>(code, "tbENTER_CODE").SelectionStart));
+            Do(() => C<TextBox>(code, "tbENTER_CODE").Text = "ZAAAAAAAA");
+            Assert.False(Get(() => C<Button>(code, "btnOK_GEM_CODE").Enabled));
+            Do(() => C<TextBox>(code, "tbENTER_CODE").Text = "GHIJKLMN");
+            Assert.False(Get(() => C<Button>(code, "btnOK_GEM_CODE").Enabled));
+            Do(() => C<TextBox>(code, "tbENTER_CODE").Text = "AAAAAAAA");
+            Assert.True(Get(() => C<Button>(code, "btnOK_GEM_CODE").Enabled));
+            Do(() => code.Dispose());
         }
     }
 }

@@ -176,6 +176,8 @@ namespace VelmeRix.Tests
             Assert.Equal("\x02RU20\x03" + (char)('R' ^ 'U' ^ '2' ^ '0' ^ 3), clsOBBEBEX.MANUAL_CMD("RU20"));
             clsHARDWARE.CommunicateWith(clsHARDWARE.GEMCORE, clsGEMCORE.CMD_PowerDown, 1, 0);
             Assert.Equal("60011170\x03", clsGEMCORE.GemcoreCommandToDisplay);
+            Assert.Equal(clsGEMCORE.CMD_PowerUp, clsGEMCORE.CMD_POWER_UP_CARD());
+            Assert.Equal("60011273\x03", clsGEMCORE.GemcoreCommandToDisplay);
 
             MethodInfo check = typeof(clsSERIAL).GetMethod("CheckTheCheckSum", BindingFlags.NonPublic | BindingFlags.Static);
             Assert.True((bool)check.Invoke(null, new object[] { "\x02SR\x03" + bcc }));
