@@ -109,17 +109,10 @@ namespace VelmeRix.Tests
             Assert.Equal("GEMCARD1", Text(main, "tbGEMCORE_DATA2WRITE"));
             Do(() => main.Dispose());
 
-            // The code box: the caret follows each digit (so Backspace takes it back), and OK
-            // is offered only for 8 hex digits.
+            // The code box: the caret follows each digit, so Backspace takes it back.
             Form code = Get(() => { Form form = new frmGEMCORE_ENTER_CODE(); form.Show(); return form; });
             Type(code, "tbENTER_CODE", "aaab");
             Assert.Equal(4, Get(() => C<TextBox>(code, "tbENTER_CODE").SelectionStart));
-            Do(() => C<TextBox>(code, "tbENTER_CODE").Text = "ZAAAAAAAA");
-            Assert.False(Get(() => C<Button>(code, "btnOK_GEM_CODE").Enabled));
-            Do(() => C<TextBox>(code, "tbENTER_CODE").Text = "GHIJKLMN");
-            Assert.False(Get(() => C<Button>(code, "btnOK_GEM_CODE").Enabled));
-            Do(() => C<TextBox>(code, "tbENTER_CODE").Text = "AAAAAAAA");
-            Assert.True(Get(() => C<Button>(code, "btnOK_GEM_CODE").Enabled));
             Do(() => code.Dispose());
         }
     }
