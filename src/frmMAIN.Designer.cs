@@ -201,7 +201,7 @@ namespace VelmeRix
             // 
             // RX_Timer1
             // 
-            this.RX_Timer1.Interval = STATUS_REQ_BUTTON_id;
+            this.RX_Timer1.Interval = 10;
             this.RX_Timer1.Tick += new System.EventHandler(this.timer2_Tick);
             // 
             // serialPort1
@@ -239,7 +239,7 @@ namespace VelmeRix
             this.tbOUTPUT.Location = new System.Drawing.Point(2, 2);
             this.tbOUTPUT.Name = "tbOUTPUT";
             this.tbOUTPUT.Size = new System.Drawing.Size(376, 285);
-            this.tbOUTPUT.TabIndex = WINDOW_CMD_MIF_id;
+            this.tbOUTPUT.TabIndex = 48;
             this.tbOUTPUT.UseCompatibleStateImageBehavior = false;
             this.tbOUTPUT.View = System.Windows.Forms.View.Details;
             this.tbOUTPUT.MouseLeave += new System.EventHandler(this.Mouse_Leaves_Control);
@@ -268,7 +268,7 @@ namespace VelmeRix
             this.tbDEC_OP.Location = new System.Drawing.Point(2, 2);
             this.tbDEC_OP.Name = "tbDEC_OP";
             this.tbDEC_OP.Size = new System.Drawing.Size(376, 285);
-            this.tbDEC_OP.TabIndex = CLEAR_BUTTON_MIF_id;
+            this.tbDEC_OP.TabIndex = 49;
             this.tbDEC_OP.UseCompatibleStateImageBehavior = false;
             this.tbDEC_OP.View = System.Windows.Forms.View.Details;
             this.tbDEC_OP.MouseLeave += new System.EventHandler(this.Mouse_Leaves_Control);
@@ -297,7 +297,7 @@ namespace VelmeRix
             this.tbHEX_OP.Location = new System.Drawing.Point(2, 2);
             this.tbHEX_OP.Name = "tbHEX_OP";
             this.tbHEX_OP.Size = new System.Drawing.Size(376, 285);
-            this.tbHEX_OP.TabIndex = CLEAR_BUTTON_MIF_id;
+            this.tbHEX_OP.TabIndex = 49;
             this.tbHEX_OP.UseCompatibleStateImageBehavior = false;
             this.tbHEX_OP.View = System.Windows.Forms.View.Details;
             this.tbHEX_OP.MouseLeave += new System.EventHandler(this.Mouse_Leaves_Control);
@@ -326,7 +326,7 @@ namespace VelmeRix
             this.tbCMD_Output.Location = new System.Drawing.Point(2, 2);
             this.tbCMD_Output.Name = "tbCMD_Output";
             this.tbCMD_Output.Size = new System.Drawing.Size(376, 285);
-            this.tbCMD_Output.TabIndex = CLEAR_BUTTON_MIF_id;
+            this.tbCMD_Output.TabIndex = 49;
             this.tbCMD_Output.UseCompatibleStateImageBehavior = false;
             this.tbCMD_Output.View = System.Windows.Forms.View.Details;
             this.tbCMD_Output.MouseLeave += new System.EventHandler(this.Mouse_Leaves_Control);
@@ -477,7 +477,7 @@ namespace VelmeRix
             this.gbMECH.Controls.Add(this.btnCR);
             this.gbMECH.Controls.Add(this.btnDLEENQ);
             this.gbMECH.Enabled = false;
-            this.gbMECH.Location = new System.Drawing.Point(STUCK_BUTTON_id, 15);
+            this.gbMECH.Location = new System.Drawing.Point(12, 15);
             this.gbMECH.Name = "gbMECH";
             this.gbMECH.Size = new System.Drawing.Size(482, 692);
             this.gbMECH.TabIndex = 25;
@@ -494,17 +494,17 @@ namespace VelmeRix
             this.gbRESETS.Location = new System.Drawing.Point(6, 403);
             this.gbRESETS.Name = "gbRESETS";
             this.gbRESETS.Size = new System.Drawing.Size(76, 138);
-            this.gbRESETS.TabIndex = WINDOW_CMD_MIF_id;
+            this.gbRESETS.TabIndex = 48;
             this.gbRESETS.TabStop = false;
             this.gbRESETS.Text = "Resets";
             // 
             // btnRST_and_CAPT
             // 
             this.btnRST_and_CAPT.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(255)))));
-            this.btnRST_and_CAPT.Location = new System.Drawing.Point(STUCK_BUTTON_id, WINDOW_CMD_MIF_id);
+            this.btnRST_and_CAPT.Location = new System.Drawing.Point(12, 48);
             this.btnRST_and_CAPT.Name = "btnRST_and_CAPT";
-            this.btnRST_and_CAPT.Size = new System.Drawing.Size(PIN_BUTTON_GEM_id, 23);
-            this.btnRST_and_CAPT.TabIndex = OFF_BUTTON_GEM_id;
+            this.btnRST_and_CAPT.Size = new System.Drawing.Size(52, 23);
+            this.btnRST_and_CAPT.TabIndex = 51;
             this.btnRST_and_CAPT.Text = "Capture";
             this.btnRST_and_CAPT.UseVisualStyleBackColor = false;
             this.btnRST_and_CAPT.MouseLeave += new System.EventHandler(this.Mouse_Leaves_Control);
@@ -514,10 +514,10 @@ namespace VelmeRix
             // btnRESET_ACCEPT
             // 
             this.btnRESET_ACCEPT.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(255)))));
-            this.btnRESET_ACCEPT.Location = new System.Drawing.Point(STUCK_BUTTON_id, 106);
+            this.btnRESET_ACCEPT.Location = new System.Drawing.Point(12, 106);
             this.btnRESET_ACCEPT.Name = "btnRESET_ACCEPT";
-            this.btnRESET_ACCEPT.Size = new System.Drawing.Size(PIN_BUTTON_GEM_id, 23);
-            this.btnRESET_ACCEPT.TabIndex = ON_BUTTON_GEM_id;
+            this.btnRESET_ACCEPT.Size = new System.Drawing.Size(52, 23);
+            this.btnRESET_ACCEPT.TabIndex = 50;
             this.btnRESET_ACCEPT.Text = "Accept";
             this.btnRESET_ACCEPT.UseVisualStyleBackColor = false;
             this.btnRESET_ACCEPT.MouseLeave += new System.EventHandler(this.Mouse_Leaves_Control);
@@ -527,9 +527,9 @@ namespace VelmeRix
             // btnRESET_STUCK
             // 
             this.btnRESET_STUCK.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(255)))));
-            this.btnRESET_STUCK.Location = new System.Drawing.Point(STUCK_BUTTON_id, 77);
+            this.btnRESET_STUCK.Location = new System.Drawing.Point(12, 77);
             this.btnRESET_STUCK.Name = "btnRESET_STUCK";
-            this.btnRESET_STUCK.Size = new System.Drawing.Size(PIN_BUTTON_GEM_id, 23);
+            this.btnRESET_STUCK.Size = new System.Drawing.Size(52, 23);
             this.btnRESET_STUCK.TabIndex = 11;
             this.btnRESET_STUCK.Text = "Eject";
             this.btnRESET_STUCK.UseVisualStyleBackColor = false;
@@ -540,10 +540,10 @@ namespace VelmeRix
             // btnRESET_TAMPER
             // 
             this.btnRESET_TAMPER.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(255)))));
-            this.btnRESET_TAMPER.Location = new System.Drawing.Point(STUCK_BUTTON_id, 19);
+            this.btnRESET_TAMPER.Location = new System.Drawing.Point(12, 19);
             this.btnRESET_TAMPER.Name = "btnRESET_TAMPER";
-            this.btnRESET_TAMPER.Size = new System.Drawing.Size(PIN_BUTTON_GEM_id, 23);
-            this.btnRESET_TAMPER.TabIndex = STATUS_REQ_BUTTON_id;
+            this.btnRESET_TAMPER.Size = new System.Drawing.Size(52, 23);
+            this.btnRESET_TAMPER.TabIndex = 10;
             this.btnRESET_TAMPER.Text = "Tamper";
             this.btnRESET_TAMPER.UseVisualStyleBackColor = false;
             this.btnRESET_TAMPER.MouseLeave += new System.EventHandler(this.Mouse_Leaves_Control);
@@ -555,7 +555,7 @@ namespace VelmeRix
             this.btnACCPT_CANCEL.Location = new System.Drawing.Point(6, 130);
             this.btnACCPT_CANCEL.Name = "btnACCPT_CANCEL";
             this.btnACCPT_CANCEL.Size = new System.Drawing.Size(75, 23);
-            this.btnACCPT_CANCEL.TabIndex = OFF_BUTTON_GEM_id;
+            this.btnACCPT_CANCEL.TabIndex = 51;
             this.btnACCPT_CANCEL.Text = "Accept OFF";
             this.btnACCPT_CANCEL.UseVisualStyleBackColor = true;
             this.btnACCPT_CANCEL.Click += new System.EventHandler(this.btnACCPT_CANCEL_Click);
@@ -572,8 +572,8 @@ namespace VelmeRix
             this.groupBox5.Controls.Add(this.cbOBBEBEX_CND);
             this.groupBox5.Location = new System.Drawing.Point(6, 338);
             this.groupBox5.Name = "groupBox5";
-            this.groupBox5.Size = new System.Drawing.Size(463, WINDOW_HEX_GEM_id);
-            this.groupBox5.TabIndex = CLEAR_BUTTON_MIF_id;
+            this.groupBox5.Size = new System.Drawing.Size(463, 59);
+            this.groupBox5.TabIndex = 49;
             this.groupBox5.TabStop = false;
             this.groupBox5.Text = "Manual";
             // 
@@ -583,8 +583,8 @@ namespace VelmeRix
             this.label13.BackColor = System.Drawing.SystemColors.Control;
             this.label13.Location = new System.Drawing.Point(148, 27);
             this.label13.Name = "label13";
-            this.label13.Size = new System.Drawing.Size(WINDOW_CMD_MIF_id, 13);
-            this.label13.TabIndex = OFF_BUTTON_GEM_id;
+            this.label13.Size = new System.Drawing.Size(48, 13);
+            this.label13.TabIndex = 51;
             this.label13.Text = "Address:";
             // 
             // tbOBBEBEX_ADDRESS
@@ -592,7 +592,7 @@ namespace VelmeRix
             this.tbOBBEBEX_ADDRESS.Enabled = false;
             this.tbOBBEBEX_ADDRESS.Location = new System.Drawing.Point(198, 23);
             this.tbOBBEBEX_ADDRESS.Name = "tbOBBEBEX_ADDRESS";
-            this.tbOBBEBEX_ADDRESS.Size = new System.Drawing.Size(READ_BUTTON_GEM_id, 20);
+            this.tbOBBEBEX_ADDRESS.Size = new System.Drawing.Size(53, 20);
             this.tbOBBEBEX_ADDRESS.TabIndex = 1;
             this.tbOBBEBEX_ADDRESS.MouseLeave += new System.EventHandler(this.Mouse_Leaves_Control);
             this.tbOBBEBEX_ADDRESS.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbOBBEBEX_ADDRESS_KeyPress);
@@ -605,8 +605,8 @@ namespace VelmeRix
             this.label12.BackColor = System.Drawing.SystemColors.Control;
             this.label12.Location = new System.Drawing.Point(265, 27);
             this.label12.Name = "label12";
-            this.label12.Size = new System.Drawing.Size(SELECT_BUTTON_MIF_id, 13);
-            this.label12.TabIndex = CLEAR_BUTTON_MIF_id;
+            this.label12.Size = new System.Drawing.Size(37, 13);
+            this.label12.TabIndex = 49;
             this.label12.Text = "Value:";
             // 
             // label11
@@ -615,8 +615,8 @@ namespace VelmeRix
             this.label11.BackColor = System.Drawing.SystemColors.Control;
             this.label11.Location = new System.Drawing.Point(13, 27);
             this.label11.Name = "label11";
-            this.label11.Size = new System.Drawing.Size(WINDOW_ASCII_GEM_id, 13);
-            this.label11.TabIndex = CONT_BUTTON_MIF_id;
+            this.label11.Size = new System.Drawing.Size(57, 13);
+            this.label11.TabIndex = 36;
             this.label11.Text = "Command:";
             // 
             // btnOBBEBEX_CMD
@@ -637,7 +637,7 @@ namespace VelmeRix
             this.tbOBBEBEX_CMD.Enabled = false;
             this.tbOBBEBEX_CMD.Location = new System.Drawing.Point(303, 23);
             this.tbOBBEBEX_CMD.Name = "tbOBBEBEX_CMD";
-            this.tbOBBEBEX_CMD.Size = new System.Drawing.Size(READ_BUTTON_GEM_id, 20);
+            this.tbOBBEBEX_CMD.Size = new System.Drawing.Size(53, 20);
             this.tbOBBEBEX_CMD.TabIndex = 2;
             this.tbOBBEBEX_CMD.MouseLeave += new System.EventHandler(this.Mouse_Leaves_Control);
             this.tbOBBEBEX_CMD.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbOBBEBEX_CMD_KeyPress);
@@ -656,7 +656,7 @@ namespace VelmeRix
             "SS"});
             this.cbOBBEBEX_CND.Location = new System.Drawing.Point(73, 23);
             this.cbOBBEBEX_CND.Name = "cbOBBEBEX_CND";
-            this.cbOBBEBEX_CND.Size = new System.Drawing.Size(WINDOW_ASCII_GEM_id, 21);
+            this.cbOBBEBEX_CND.Size = new System.Drawing.Size(57, 21);
             this.cbOBBEBEX_CND.TabIndex = 0;
             this.cbOBBEBEX_CND.Text = "Select";
             this.cbOBBEBEX_CND.MouseHover += new System.EventHandler(this.cbOBBEBEX_CND_MouseHover);
@@ -669,7 +669,7 @@ namespace VelmeRix
             this.btnCLR_OBBEBEX.Location = new System.Drawing.Point(265, 14);
             this.btnCLR_OBBEBEX.Name = "btnCLR_OBBEBEX";
             this.btnCLR_OBBEBEX.Size = new System.Drawing.Size(198, 23);
-            this.btnCLR_OBBEBEX.TabIndex = STUCK_BUTTON_id;
+            this.btnCLR_OBBEBEX.TabIndex = 12;
             this.btnCLR_OBBEBEX.Text = "Clear Comms Window";
             this.btnCLR_OBBEBEX.UseVisualStyleBackColor = false;
             this.btnCLR_OBBEBEX.MouseLeave += new System.EventHandler(this.Mouse_Leaves_Control);
@@ -695,7 +695,7 @@ namespace VelmeRix
             // 
             // btnVIEW_CONFIG
             // 
-            this.btnVIEW_CONFIG.Location = new System.Drawing.Point(16, WINDOW_CMD_MIF_id);
+            this.btnVIEW_CONFIG.Location = new System.Drawing.Point(16, 48);
             this.btnVIEW_CONFIG.Name = "btnVIEW_CONFIG";
             this.btnVIEW_CONFIG.Size = new System.Drawing.Size(75, 23);
             this.btnVIEW_CONFIG.TabIndex = 1;
@@ -731,9 +731,9 @@ namespace VelmeRix
             // 
             this.lbOBBEBEX_PAR.AutoSize = true;
             this.lbOBBEBEX_PAR.BackColor = System.Drawing.SystemColors.Control;
-            this.lbOBBEBEX_PAR.Location = new System.Drawing.Point(360, READ_BOX_MIF_id);
+            this.lbOBBEBEX_PAR.Location = new System.Drawing.Point(360, 42);
             this.lbOBBEBEX_PAR.Name = "lbOBBEBEX_PAR";
-            this.lbOBBEBEX_PAR.Size = new System.Drawing.Size(BLOCK4_CB_MIF_id, 13);
+            this.lbOBBEBEX_PAR.Size = new System.Drawing.Size(39, 13);
             this.lbOBBEBEX_PAR.TabIndex = 29;
             this.lbOBBEBEX_PAR.Text = "Parity: ";
             // 
@@ -743,7 +743,7 @@ namespace VelmeRix
             this.lbOBBEBEX_BAUD.BackColor = System.Drawing.SystemColors.Control;
             this.lbOBBEBEX_BAUD.Location = new System.Drawing.Point(360, 27);
             this.lbOBBEBEX_BAUD.Name = "lbOBBEBEX_BAUD";
-            this.lbOBBEBEX_BAUD.Size = new System.Drawing.Size(LOGIN_BUTTON_MIF_id, 13);
+            this.lbOBBEBEX_BAUD.Size = new System.Drawing.Size(38, 13);
             this.lbOBBEBEX_BAUD.TabIndex = 28;
             this.lbOBBEBEX_BAUD.Text = "Baud: ";
             // 
@@ -753,16 +753,16 @@ namespace VelmeRix
             this.lbOBBEBEX1.BackColor = System.Drawing.SystemColors.Control;
             this.lbOBBEBEX1.Location = new System.Drawing.Point(126, 27);
             this.lbOBBEBEX1.Name = "lbOBBEBEX1";
-            this.lbOBBEBEX1.Size = new System.Drawing.Size(READ_BOX_MIF_id, 13);
+            this.lbOBBEBEX1.Size = new System.Drawing.Size(42, 13);
             this.lbOBBEBEX1.TabIndex = 25;
             this.lbOBBEBEX1.Text = "Model: ";
             // 
             // lbOBBEBEX2
             // 
             this.lbOBBEBEX2.AutoSize = true;
-            this.lbOBBEBEX2.Location = new System.Drawing.Point(114, READ_BOX_MIF_id);
+            this.lbOBBEBEX2.Location = new System.Drawing.Point(114, 42);
             this.lbOBBEBEX2.Name = "lbOBBEBEX2";
-            this.lbOBBEBEX2.Size = new System.Drawing.Size(READ_BOX_GEM_id, 13);
+            this.lbOBBEBEX2.Size = new System.Drawing.Size(54, 13);
             this.lbOBBEBEX2.TabIndex = 26;
             this.lbOBBEBEX2.Text = "Revision: ";
             this.lbOBBEBEX2.Click += new System.EventHandler(this.lbOBBEBEX2_Click);
@@ -786,7 +786,7 @@ namespace VelmeRix
             this.gbCYCLE.Controls.Add(this.cbAUTO_DISP);
             this.gbCYCLE.Location = new System.Drawing.Point(6, 625);
             this.gbCYCLE.Name = "gbCYCLE";
-            this.gbCYCLE.Size = new System.Drawing.Size(463, WINDOW_ASCII_GEM_id);
+            this.gbCYCLE.Size = new System.Drawing.Size(463, 57);
             this.gbCYCLE.TabIndex = 29;
             this.gbCYCLE.TabStop = false;
             this.gbCYCLE.Text = "Testing";
@@ -887,7 +887,7 @@ namespace VelmeRix
             this.progressBar1.Enabled = false;
             this.progressBar1.Location = new System.Drawing.Point(87, 22);
             this.progressBar1.Name = "progressBar1";
-            this.progressBar1.Size = new System.Drawing.Size(100, STATUS_REQ_BUTTON_id);
+            this.progressBar1.Size = new System.Drawing.Size(100, 10);
             this.progressBar1.Style = System.Windows.Forms.ProgressBarStyle.Marquee;
             this.progressBar1.TabIndex = 35;
             this.progressBar1.Visible = false;
@@ -898,7 +898,7 @@ namespace VelmeRix
             this.label6.BackColor = System.Drawing.SystemColors.Control;
             this.label6.Location = new System.Drawing.Point(214, 109);
             this.label6.Name = "label6";
-            this.label6.Size = new System.Drawing.Size(WRITE_BOX_GEM_id, 13);
+            this.label6.Size = new System.Drawing.Size(56, 13);
             this.label6.TabIndex = 34;
             this.label6.Text = "Low Level";
             // 
@@ -909,14 +909,14 @@ namespace VelmeRix
             this.label5.Location = new System.Drawing.Point(193, 79);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(77, 13);
-            this.label5.TabIndex = GEMCORE_CODE_BUTTON_PRESSED;
+            this.label5.TabIndex = 33;
             this.label5.Text = "Power Up Flag";
             // 
             // label4
             // 
             this.label4.AutoSize = true;
             this.label4.BackColor = System.Drawing.SystemColors.Control;
-            this.label4.Location = new System.Drawing.Point(201, CLEAR_BUTTON_MIF_id);
+            this.label4.Location = new System.Drawing.Point(201, 49);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(69, 13);
             this.label4.TabIndex = 32;
@@ -936,7 +936,7 @@ namespace VelmeRix
             // 
             this.label2.AutoSize = true;
             this.label2.BackColor = System.Drawing.SystemColors.Control;
-            this.label2.Location = new System.Drawing.Point(STUCK_BUTTON_id, 79);
+            this.label2.Location = new System.Drawing.Point(12, 79);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(69, 13);
             this.label2.TabIndex = 30;
@@ -946,7 +946,7 @@ namespace VelmeRix
             // 
             this.label1.AutoSize = true;
             this.label1.BackColor = System.Drawing.SystemColors.Control;
-            this.label1.Location = new System.Drawing.Point(CLEAR_BUTTON_MIF_id, CLEAR_BUTTON_MIF_id);
+            this.label1.Location = new System.Drawing.Point(49, 49);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(32, 13);
             this.label1.TabIndex = 29;
@@ -972,7 +972,7 @@ namespace VelmeRix
             // 
             // tbLOCK_PIN
             // 
-            this.tbLOCK_PIN.Location = new System.Drawing.Point(276, WINDOW_DEC_MIF_id);
+            this.tbLOCK_PIN.Location = new System.Drawing.Point(276, 46);
             this.tbLOCK_PIN.Name = "tbLOCK_PIN";
             this.tbLOCK_PIN.Size = new System.Drawing.Size(100, 20);
             this.tbLOCK_PIN.TabIndex = 4;
@@ -999,7 +999,7 @@ namespace VelmeRix
             // 
             // tbSTATE
             // 
-            this.tbSTATE.Location = new System.Drawing.Point(87, WINDOW_DEC_MIF_id);
+            this.tbSTATE.Location = new System.Drawing.Point(87, 46);
             this.tbSTATE.Name = "tbSTATE";
             this.tbSTATE.Size = new System.Drawing.Size(100, 20);
             this.tbSTATE.TabIndex = 1;
@@ -1148,7 +1148,7 @@ namespace VelmeRix
             this.tbMIFARE_OUTPUT.Location = new System.Drawing.Point(2, 2);
             this.tbMIFARE_OUTPUT.Name = "tbMIFARE_OUTPUT";
             this.tbMIFARE_OUTPUT.Size = new System.Drawing.Size(376, 196);
-            this.tbMIFARE_OUTPUT.TabIndex = CLEAR_BUTTON_MIF_id;
+            this.tbMIFARE_OUTPUT.TabIndex = 49;
             this.tbMIFARE_OUTPUT.UseCompatibleStateImageBehavior = false;
             this.tbMIFARE_OUTPUT.View = System.Windows.Forms.View.Details;
             this.tbMIFARE_OUTPUT.MouseLeave += new System.EventHandler(this.Mouse_Leaves_Control);
@@ -1177,7 +1177,7 @@ namespace VelmeRix
             this.tbDEC_MIFARE.Location = new System.Drawing.Point(2, 2);
             this.tbDEC_MIFARE.Name = "tbDEC_MIFARE";
             this.tbDEC_MIFARE.Size = new System.Drawing.Size(376, 196);
-            this.tbDEC_MIFARE.TabIndex = ON_BUTTON_GEM_id;
+            this.tbDEC_MIFARE.TabIndex = 50;
             this.tbDEC_MIFARE.UseCompatibleStateImageBehavior = false;
             this.tbDEC_MIFARE.View = System.Windows.Forms.View.Details;
             this.tbDEC_MIFARE.MouseLeave += new System.EventHandler(this.Mouse_Leaves_Control);
@@ -1206,7 +1206,7 @@ namespace VelmeRix
             this.tbHEX_MIFARE.Location = new System.Drawing.Point(2, 2);
             this.tbHEX_MIFARE.Name = "tbHEX_MIFARE";
             this.tbHEX_MIFARE.Size = new System.Drawing.Size(376, 196);
-            this.tbHEX_MIFARE.TabIndex = ON_BUTTON_GEM_id;
+            this.tbHEX_MIFARE.TabIndex = 50;
             this.tbHEX_MIFARE.UseCompatibleStateImageBehavior = false;
             this.tbHEX_MIFARE.View = System.Windows.Forms.View.Details;
             this.tbHEX_MIFARE.MouseLeave += new System.EventHandler(this.Mouse_Leaves_Control);
@@ -1235,7 +1235,7 @@ namespace VelmeRix
             this.tbCMD_MIFARE.Location = new System.Drawing.Point(2, 2);
             this.tbCMD_MIFARE.Name = "tbCMD_MIFARE";
             this.tbCMD_MIFARE.Size = new System.Drawing.Size(376, 196);
-            this.tbCMD_MIFARE.TabIndex = ON_BUTTON_GEM_id;
+            this.tbCMD_MIFARE.TabIndex = 50;
             this.tbCMD_MIFARE.UseCompatibleStateImageBehavior = false;
             this.tbCMD_MIFARE.View = System.Windows.Forms.View.Details;
             this.tbCMD_MIFARE.MouseLeave += new System.EventHandler(this.Mouse_Leaves_Control);
@@ -1269,7 +1269,7 @@ namespace VelmeRix
             this.rb_BLOCK5.AutoSize = true;
             this.rb_BLOCK5.Location = new System.Drawing.Point(17, 195);
             this.rb_BLOCK5.Name = "rb_BLOCK5";
-            this.rb_BLOCK5.Size = new System.Drawing.Size(CLEAR_BUTTON_GEM_id, 17);
+            this.rb_BLOCK5.Size = new System.Drawing.Size(61, 17);
             this.rb_BLOCK5.TabIndex = 4;
             this.rb_BLOCK5.Text = "Block 5";
             this.rb_BLOCK5.UseVisualStyleBackColor = true;
@@ -1282,7 +1282,7 @@ namespace VelmeRix
             this.rb_BLOCK4.Checked = true;
             this.rb_BLOCK4.Location = new System.Drawing.Point(17, 172);
             this.rb_BLOCK4.Name = "rb_BLOCK4";
-            this.rb_BLOCK4.Size = new System.Drawing.Size(CLEAR_BUTTON_GEM_id, 17);
+            this.rb_BLOCK4.Size = new System.Drawing.Size(61, 17);
             this.rb_BLOCK4.TabIndex = 3;
             this.rb_BLOCK4.TabStop = true;
             this.rb_BLOCK4.Text = "Block 4";
@@ -1301,13 +1301,13 @@ namespace VelmeRix
             this.gbCARD_DATA_MIF.Location = new System.Drawing.Point(6, 247);
             this.gbCARD_DATA_MIF.Name = "gbCARD_DATA_MIF";
             this.gbCARD_DATA_MIF.Size = new System.Drawing.Size(466, 81);
-            this.gbCARD_DATA_MIF.TabIndex = WINDOW_HEX_MIF_id;
+            this.gbCARD_DATA_MIF.TabIndex = 47;
             this.gbCARD_DATA_MIF.TabStop = false;
             this.gbCARD_DATA_MIF.Text = "Card Data";
             // 
             // tbMIFARE_DATA2_WRITE
             // 
-            this.tbMIFARE_DATA2_WRITE.Location = new System.Drawing.Point(87, ON_BUTTON_GEM_id);
+            this.tbMIFARE_DATA2_WRITE.Location = new System.Drawing.Point(87, 50);
             this.tbMIFARE_DATA2_WRITE.Name = "tbMIFARE_DATA2_WRITE";
             this.tbMIFARE_DATA2_WRITE.Size = new System.Drawing.Size(370, 20);
             this.tbMIFARE_DATA2_WRITE.TabIndex = 3;
@@ -1327,9 +1327,9 @@ namespace VelmeRix
             // 
             // btnWRITE_MIF
             // 
-            this.btnWRITE_MIF.Location = new System.Drawing.Point(11, WINDOW_CMD_MIF_id);
+            this.btnWRITE_MIF.Location = new System.Drawing.Point(11, 48);
             this.btnWRITE_MIF.Name = "btnWRITE_MIF";
-            this.btnWRITE_MIF.Size = new System.Drawing.Size(PIN_BUTTON_GEM_id, 23);
+            this.btnWRITE_MIF.Size = new System.Drawing.Size(52, 23);
             this.btnWRITE_MIF.TabIndex = 1;
             this.btnWRITE_MIF.Text = "Write";
             this.btnWRITE_MIF.UseVisualStyleBackColor = true;
@@ -1341,7 +1341,7 @@ namespace VelmeRix
             // 
             this.btnREAD_MIF.Location = new System.Drawing.Point(11, 19);
             this.btnREAD_MIF.Name = "btnREAD_MIF";
-            this.btnREAD_MIF.Size = new System.Drawing.Size(PIN_BUTTON_GEM_id, 23);
+            this.btnREAD_MIF.Size = new System.Drawing.Size(52, 23);
             this.btnREAD_MIF.TabIndex = 0;
             this.btnREAD_MIF.Text = "Read";
             this.btnREAD_MIF.UseVisualStyleBackColor = true;
@@ -1353,20 +1353,20 @@ namespace VelmeRix
             // 
             this.label9.AutoSize = true;
             this.label9.BackColor = System.Drawing.SystemColors.Control;
-            this.label9.Location = new System.Drawing.Point(HELP_CHECK_id, READ_BUTTON_GEM_id);
+            this.label9.Location = new System.Drawing.Point(62, 53);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(25, 13);
-            this.label9.TabIndex = WINDOW_HEX_MIF_id;
+            this.label9.TabIndex = 47;
             this.label9.Text = "<<<";
             // 
             // label10
             // 
             this.label10.AutoSize = true;
             this.label10.BackColor = System.Drawing.SystemColors.Control;
-            this.label10.Location = new System.Drawing.Point(HELP_CHECK_id, 24);
+            this.label10.Location = new System.Drawing.Point(62, 24);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(25, 13);
-            this.label10.TabIndex = WINDOW_DEC_MIF_id;
+            this.label10.TabIndex = 46;
             this.label10.Text = ">>>";
             // 
             // btnCLR_MIF
@@ -1386,7 +1386,7 @@ namespace VelmeRix
             // 
             this.btnLOGIN.Location = new System.Drawing.Point(17, 123);
             this.btnLOGIN.Name = "btnLOGIN";
-            this.btnLOGIN.Size = new System.Drawing.Size(PIN_BUTTON_GEM_id, 23);
+            this.btnLOGIN.Size = new System.Drawing.Size(52, 23);
             this.btnLOGIN.TabIndex = 2;
             this.btnLOGIN.Text = "Login";
             this.btnLOGIN.UseVisualStyleBackColor = true;
@@ -1398,7 +1398,7 @@ namespace VelmeRix
             // 
             this.btnSELECT.Location = new System.Drawing.Point(17, 94);
             this.btnSELECT.Name = "btnSELECT";
-            this.btnSELECT.Size = new System.Drawing.Size(PIN_BUTTON_GEM_id, 23);
+            this.btnSELECT.Size = new System.Drawing.Size(52, 23);
             this.btnSELECT.TabIndex = 1;
             this.btnSELECT.Text = "Select";
             this.btnSELECT.UseVisualStyleBackColor = true;
@@ -1408,9 +1408,9 @@ namespace VelmeRix
             // 
             // btnCONTINUOUS
             // 
-            this.btnCONTINUOUS.Location = new System.Drawing.Point(17, CANCEL_ACCEPT_BUTTON_id);
+            this.btnCONTINUOUS.Location = new System.Drawing.Point(17, 65);
             this.btnCONTINUOUS.Name = "btnCONTINUOUS";
-            this.btnCONTINUOUS.Size = new System.Drawing.Size(PIN_BUTTON_GEM_id, 23);
+            this.btnCONTINUOUS.Size = new System.Drawing.Size(52, 23);
             this.btnCONTINUOUS.TabIndex = 0;
             this.btnCONTINUOUS.Text = "Cont";
             this.btnCONTINUOUS.UseVisualStyleBackColor = true;
@@ -1438,7 +1438,7 @@ namespace VelmeRix
             // 
             this.btn_GEM_CODE.Location = new System.Drawing.Point(17, 163);
             this.btn_GEM_CODE.Name = "btn_GEM_CODE";
-            this.btn_GEM_CODE.Size = new System.Drawing.Size(PIN_BUTTON_GEM_id, 23);
+            this.btn_GEM_CODE.Size = new System.Drawing.Size(52, 23);
             this.btn_GEM_CODE.TabIndex = 0;
             this.btn_GEM_CODE.Text = "PIN";
             this.btn_GEM_CODE.UseVisualStyleBackColor = true;
@@ -1450,19 +1450,19 @@ namespace VelmeRix
             // 
             this.groupBox4.Controls.Add(this.btnGEM_OFF);
             this.groupBox4.Controls.Add(this.bntGEM_ON);
-            this.groupBox4.Location = new System.Drawing.Point(6, SELECT_BUTTON_MIF_id);
+            this.groupBox4.Location = new System.Drawing.Point(6, 37);
             this.groupBox4.Name = "groupBox4";
             this.groupBox4.Size = new System.Drawing.Size(76, 93);
-            this.groupBox4.TabIndex = WINDOW_HEX_MIF_id;
+            this.groupBox4.TabIndex = 47;
             this.groupBox4.TabStop = false;
             this.groupBox4.Text = "Card Power";
             // 
             // btnGEM_OFF
             // 
             this.btnGEM_OFF.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
-            this.btnGEM_OFF.Location = new System.Drawing.Point(11, WINDOW_ASCII_GEM_id);
+            this.btnGEM_OFF.Location = new System.Drawing.Point(11, 57);
             this.btnGEM_OFF.Name = "btnGEM_OFF";
-            this.btnGEM_OFF.Size = new System.Drawing.Size(PIN_BUTTON_GEM_id, 23);
+            this.btnGEM_OFF.Size = new System.Drawing.Size(52, 23);
             this.btnGEM_OFF.TabIndex = 1;
             this.btnGEM_OFF.Text = "OFF";
             this.btnGEM_OFF.UseVisualStyleBackColor = false;
@@ -1475,7 +1475,7 @@ namespace VelmeRix
             this.bntGEM_ON.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.bntGEM_ON.Location = new System.Drawing.Point(11, 28);
             this.bntGEM_ON.Name = "bntGEM_ON";
-            this.bntGEM_ON.Size = new System.Drawing.Size(PIN_BUTTON_GEM_id, 23);
+            this.bntGEM_ON.Size = new System.Drawing.Size(52, 23);
             this.bntGEM_ON.TabIndex = 0;
             this.bntGEM_ON.Text = "ON";
             this.bntGEM_ON.UseVisualStyleBackColor = false;
@@ -1494,13 +1494,13 @@ namespace VelmeRix
             this.groupBox3.Location = new System.Drawing.Point(6, 247);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Size = new System.Drawing.Size(466, 81);
-            this.groupBox3.TabIndex = WINDOW_DEC_MIF_id;
+            this.groupBox3.TabIndex = 46;
             this.groupBox3.TabStop = false;
             this.groupBox3.Text = "Card Data";
             // 
             // tbGEMCORE_DATA2WRITE
             // 
-            this.tbGEMCORE_DATA2WRITE.Location = new System.Drawing.Point(87, ON_BUTTON_GEM_id);
+            this.tbGEMCORE_DATA2WRITE.Location = new System.Drawing.Point(87, 50);
             this.tbGEMCORE_DATA2WRITE.Name = "tbGEMCORE_DATA2WRITE";
             this.tbGEMCORE_DATA2WRITE.Size = new System.Drawing.Size(370, 20);
             this.tbGEMCORE_DATA2WRITE.TabIndex = 3;
@@ -1511,9 +1511,9 @@ namespace VelmeRix
             // 
             // btn_GEM_WRITE
             // 
-            this.btn_GEM_WRITE.Location = new System.Drawing.Point(11, WINDOW_CMD_MIF_id);
+            this.btn_GEM_WRITE.Location = new System.Drawing.Point(11, 48);
             this.btn_GEM_WRITE.Name = "btn_GEM_WRITE";
-            this.btn_GEM_WRITE.Size = new System.Drawing.Size(PIN_BUTTON_GEM_id, 23);
+            this.btn_GEM_WRITE.Size = new System.Drawing.Size(52, 23);
             this.btn_GEM_WRITE.TabIndex = 1;
             this.btn_GEM_WRITE.Text = "Write";
             this.btn_GEM_WRITE.UseVisualStyleBackColor = true;
@@ -1525,10 +1525,10 @@ namespace VelmeRix
             // 
             this.label8.AutoSize = true;
             this.label8.BackColor = System.Drawing.SystemColors.Control;
-            this.label8.Location = new System.Drawing.Point(HELP_CHECK_id, READ_BUTTON_GEM_id);
+            this.label8.Location = new System.Drawing.Point(62, 53);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(25, 13);
-            this.label8.TabIndex = WINDOW_ASCII_MIF_id;
+            this.label8.TabIndex = 45;
             this.label8.Text = "<<<";
             // 
             // tbGEMCORE_DATA_2READ
@@ -1544,7 +1544,7 @@ namespace VelmeRix
             // 
             this.btn_GEM_READ.Location = new System.Drawing.Point(11, 19);
             this.btn_GEM_READ.Name = "btn_GEM_READ";
-            this.btn_GEM_READ.Size = new System.Drawing.Size(PIN_BUTTON_GEM_id, 23);
+            this.btn_GEM_READ.Size = new System.Drawing.Size(52, 23);
             this.btn_GEM_READ.TabIndex = 0;
             this.btn_GEM_READ.Text = "Read";
             this.btn_GEM_READ.UseVisualStyleBackColor = true;
@@ -1556,7 +1556,7 @@ namespace VelmeRix
             // 
             this.label7.AutoSize = true;
             this.label7.BackColor = System.Drawing.SystemColors.Control;
-            this.label7.Location = new System.Drawing.Point(HELP_CHECK_id, 24);
+            this.label7.Location = new System.Drawing.Point(62, 24);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(25, 13);
             this.label7.TabIndex = 31;
@@ -1606,7 +1606,7 @@ namespace VelmeRix
             this.tbGEMCORE_OUTPUT.Location = new System.Drawing.Point(2, 2);
             this.tbGEMCORE_OUTPUT.Name = "tbGEMCORE_OUTPUT";
             this.tbGEMCORE_OUTPUT.Size = new System.Drawing.Size(376, 196);
-            this.tbGEMCORE_OUTPUT.TabIndex = ON_BUTTON_GEM_id;
+            this.tbGEMCORE_OUTPUT.TabIndex = 50;
             this.tbGEMCORE_OUTPUT.UseCompatibleStateImageBehavior = false;
             this.tbGEMCORE_OUTPUT.View = System.Windows.Forms.View.Details;
             this.tbGEMCORE_OUTPUT.MouseLeave += new System.EventHandler(this.Mouse_Leaves_Control);
@@ -1635,7 +1635,7 @@ namespace VelmeRix
             this.tbDEC_GEM.Location = new System.Drawing.Point(2, 2);
             this.tbDEC_GEM.Name = "tbDEC_GEM";
             this.tbDEC_GEM.Size = new System.Drawing.Size(376, 196);
-            this.tbDEC_GEM.TabIndex = ON_BUTTON_GEM_id;
+            this.tbDEC_GEM.TabIndex = 50;
             this.tbDEC_GEM.UseCompatibleStateImageBehavior = false;
             this.tbDEC_GEM.View = System.Windows.Forms.View.Details;
             this.tbDEC_GEM.MouseLeave += new System.EventHandler(this.Mouse_Leaves_Control);
@@ -1664,7 +1664,7 @@ namespace VelmeRix
             this.tbHEX_GEM.Location = new System.Drawing.Point(2, 2);
             this.tbHEX_GEM.Name = "tbHEX_GEM";
             this.tbHEX_GEM.Size = new System.Drawing.Size(376, 196);
-            this.tbHEX_GEM.TabIndex = ON_BUTTON_GEM_id;
+            this.tbHEX_GEM.TabIndex = 50;
             this.tbHEX_GEM.UseCompatibleStateImageBehavior = false;
             this.tbHEX_GEM.View = System.Windows.Forms.View.Details;
             this.tbHEX_GEM.MouseLeave += new System.EventHandler(this.Mouse_Leaves_Control);
@@ -1693,7 +1693,7 @@ namespace VelmeRix
             this.tbCMD_GEM.Location = new System.Drawing.Point(2, 2);
             this.tbCMD_GEM.Name = "tbCMD_GEM";
             this.tbCMD_GEM.Size = new System.Drawing.Size(376, 196);
-            this.tbCMD_GEM.TabIndex = ON_BUTTON_GEM_id;
+            this.tbCMD_GEM.TabIndex = 50;
             this.tbCMD_GEM.UseCompatibleStateImageBehavior = false;
             this.tbCMD_GEM.View = System.Windows.Forms.View.Details;
             this.tbCMD_GEM.MouseLeave += new System.EventHandler(this.Mouse_Leaves_Control);
@@ -1798,9 +1798,9 @@ namespace VelmeRix
             // lbINFO
             // 
             this.lbINFO.AutoSize = true;
-            this.lbINFO.Location = new System.Drawing.Point(STUCK_BUTTON_id, 715);
+            this.lbINFO.Location = new System.Drawing.Point(12, 715);
             this.lbINFO.Name = "lbINFO";
-            this.lbINFO.Size = new System.Drawing.Size(CLEAR_BUTTON_GEM_id, 13);
+            this.lbINFO.Size = new System.Drawing.Size(61, 13);
             this.lbINFO.TabIndex = 29;
             this.lbINFO.Text = "<<<Info>>>";
             // 
@@ -1816,11 +1816,11 @@ namespace VelmeRix
             // tbPOP_UP
             // 
             this.tbPOP_UP.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(245)))), ((int)(((byte)(215)))), ((int)(((byte)(130)))));
-            this.tbPOP_UP.Location = new System.Drawing.Point(386, STUCK_BUTTON_id);
+            this.tbPOP_UP.Location = new System.Drawing.Point(386, 12);
             this.tbPOP_UP.Multiline = true;
             this.tbPOP_UP.Name = "tbPOP_UP";
             this.tbPOP_UP.Size = new System.Drawing.Size(266, 35);
-            this.tbPOP_UP.TabIndex = ON_BUTTON_GEM_id;
+            this.tbPOP_UP.TabIndex = 50;
             this.tbPOP_UP.Text = "Line1\r\nLine2\r\nLine3\r\nLine4\r\nLine5\r\nLine6\r\nLine7\r\nLine8\r\nLine9\r\nLineA";
             this.tbPOP_UP.Visible = false;
             // 
@@ -1843,7 +1843,7 @@ namespace VelmeRix
             // 
             // TimeOutTimer
             // 
-            this.TimeOutTimer.Interval = STATUS_REQ_BUTTON_id;
+            this.TimeOutTimer.Interval = 10;
             this.TimeOutTimer.Tick += new System.EventHandler(this.TimeOutTimer_Tick);
             // 
             // frmMAIN

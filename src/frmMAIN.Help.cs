@@ -215,24 +215,23 @@ namespace VelmeRix
 
 		private void tbOUTPUT_MouseHover(object sender, System.EventArgs e)
 		{
-			// The height here is the value of ON_BUTTON_GEM_id rather than a literal. All four
-			// output-window views share one position.
-			ShowHelp(150, 100, ON_BUTTON_GEM_id, clsHELP_TEXT.WINDOW_OBBEBEX_ASCI_HELP);
+			// All four output-window views share one position.
+			ShowHelp(150, 100, 50, clsHELP_TEXT.WINDOW_OBBEBEX_ASCI_HELP);
 		}
 
 		private void tbDEC_OP_MouseHover(object sender, System.EventArgs e)
 		{
-			ShowHelp(150, 100, ON_BUTTON_GEM_id, clsHELP_TEXT.WINDOW_OBBEBEX_DEC_HELP);
+			ShowHelp(150, 100, 50, clsHELP_TEXT.WINDOW_OBBEBEX_DEC_HELP);
 		}
 
 		private void tbHEX_OP_MouseHover(object sender, System.EventArgs e)
 		{
-			ShowHelp(150, 100, ON_BUTTON_GEM_id, clsHELP_TEXT.WINDOW_OBBEBEX_HEX_HELP);
+			ShowHelp(150, 100, 50, clsHELP_TEXT.WINDOW_OBBEBEX_HEX_HELP);
 		}
 
 		private void tbCMD_Output_MouseHover(object sender, System.EventArgs e)
 		{
-			ShowHelp(150, 100, ON_BUTTON_GEM_id, clsHELP_TEXT.WINDOW_OBBEBEX_CMD_HELP);
+			ShowHelp(150, 100, 50, clsHELP_TEXT.WINDOW_OBBEBEX_CMD_HELP);
 		}
 
 		private void btnCONTINUOUS_MouseHover(object sender, System.EventArgs e)
@@ -347,22 +346,22 @@ namespace VelmeRix
 
 		private void tbGEMCORE_OUTPUT_MouseHover(object sender, System.EventArgs e)
 		{
-			ShowHelp(670, 425, ON_BUTTON_GEM_id, clsHELP_TEXT.WINDOW_Gemcore_ASCI_HELP);
+			ShowHelp(670, 425, 50, clsHELP_TEXT.WINDOW_Gemcore_ASCI_HELP);
 		}
 
 		private void tbDEC_GEM_MouseHover(object sender, System.EventArgs e)
 		{
-			ShowHelp(670, 425, ON_BUTTON_GEM_id, clsHELP_TEXT.WINDOW_Gemcore_DEC_HELP);
+			ShowHelp(670, 425, 50, clsHELP_TEXT.WINDOW_Gemcore_DEC_HELP);
 		}
 
 		private void tbHEX_GEM_MouseHover(object sender, System.EventArgs e)
 		{
-			ShowHelp(670, 425, ON_BUTTON_GEM_id, clsHELP_TEXT.WINDOW_Gemcore_HEX_HELP);
+			ShowHelp(670, 425, 50, clsHELP_TEXT.WINDOW_Gemcore_HEX_HELP);
 		}
 
 		private void tbCMD_GEM_MouseHover(object sender, System.EventArgs e)
 		{
-			ShowHelp(670, 425, ON_BUTTON_GEM_id, clsHELP_TEXT.WINDOW_Gemcore_CMD_HELP);
+			ShowHelp(670, 425, 50, clsHELP_TEXT.WINDOW_Gemcore_CMD_HELP);
 		}
 
 		private void btnCLR_GEM_MouseHover(object sender, System.EventArgs e)
@@ -372,7 +371,7 @@ namespace VelmeRix
 
 		private void cbHELP_MouseHover(object sender, System.EventArgs e)
 		{
-			ShowHelp(732, 634, ON_BUTTON_GEM_id, clsHELP_TEXT.CHECK_HELP);
+			ShowHelp(732, 634, 50, clsHELP_TEXT.CHECK_HELP);
 		}
 
 		private void cbHELP_CheckedChanged(object sender, System.EventArgs e)

@@ -10,31 +10,9 @@ namespace VelmeRix
 	public partial class frmMAIN: System.Windows.Forms.Form
 	{
 
-    //LAYOUT AND HELP IDS OF THE MAIN WINDOW'S CONTROLS (THE DESIGNER PLACES CONTROLS BY THEM)
+    //IDS OF THE BUTTON PRESSES THAT AN AUTO STATUS REPLY REPLAYS (SEE Click_A_Button)
     private const int STATUS_REQ_BUTTON_id = 10;
     private const int STUCK_BUTTON_id = 12;
-    private const int GEMCORE_CODE_BUTTON_PRESSED = 33;
-    private const int CONT_BUTTON_MIF_id = 36;
-    private const int SELECT_BUTTON_MIF_id = 37;
-    private const int LOGIN_BUTTON_MIF_id = 38;
-    private const int BLOCK4_CB_MIF_id = 39;
-    private const int READ_BOX_MIF_id = 42;
-    private const int WINDOW_ASCII_MIF_id = 45;
-    private const int WINDOW_DEC_MIF_id = 46;
-    private const int WINDOW_HEX_MIF_id = 47;
-    private const int WINDOW_CMD_MIF_id = 48;
-    private const int CLEAR_BUTTON_MIF_id = 49;
-    private const int ON_BUTTON_GEM_id = 50;
-    private const int OFF_BUTTON_GEM_id = 51;
-    private const int PIN_BUTTON_GEM_id = 52;
-    private const int READ_BUTTON_GEM_id = 53;
-    private const int READ_BOX_GEM_id = 54;
-    private const int WRITE_BOX_GEM_id = 56;
-    private const int WINDOW_ASCII_GEM_id = 57;
-    private const int WINDOW_HEX_GEM_id = 59;
-    private const int CLEAR_BUTTON_GEM_id = 61;
-    private const int HELP_CHECK_id = 62;
-    private const int CANCEL_ACCEPT_BUTTON_id = 65;
 
     private const string TIME_OUT_MSG_cnst = "NO RESPONSE - COMMAND TIMED OUT";
     private const string HELP_CFG_ON = "ACTIVE HELP ON";
