@@ -19,7 +19,7 @@ namespace VelmeRix
         public const int NO_CHK = 0;
 
         public const int CARD_DISPENSER = 1;
-        public const int MIFAIRE = 2;
+        public const int MIFARE = 2;
         public const int GEMCORE = 3;
 
         static private char[] DataToSend;
@@ -153,7 +153,7 @@ namespace VelmeRix
                 clsSERIAL.OBBEBEX_Port.Write(DataToSend, 0, DataToSend.Length);
                 clsOBBEBEX.LAST_OBBEBEX_CMD = ConvString;
             }
-            else if (DeviceID == MIFAIRE)
+            else if (DeviceID == MIFARE)
             {//Mifare
                 clsMIFARE.MifareBlockCommand = ConvString;
                 clsSYSTEM.CMD_2_MIFARE = ConvString;
