@@ -293,7 +293,7 @@ namespace VelmeRix
             clsSERIAL.GemcoreDataReceived = "";
             // The receive buffer is emptied before the send so earlier traffic is gone before the
             // reply comes in. The text returned is the same text that was sent.
-            clsHARDWARE.CommunicateWith(3, CMD_PowerUp, 1, 1);
+            clsHARDWARE.CommunicateWith(clsHARDWARE.GEMCORE, CMD_PowerUp, clsHARDWARE.XOR, 1);
             //Return Text
             return CMD_PowerUp;
         }

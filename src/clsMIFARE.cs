@@ -155,19 +155,19 @@ namespace VelmeRix
 		public static string CMD_CONTINUOUS()
 		{
 			clsSERIAL.SerialMifareDataReceived = "";
-			clsHARDWARE.CommunicateWith(2, "c", 0, 1);			
+			clsHARDWARE.CommunicateWith(clsHARDWARE.MIFARE, "c", clsHARDWARE.NO_CHK, 1);			
 			return "c";
 		}
 		public static string CMD_SELECT()
 		{
 			clsSERIAL.SerialMifareDataReceived = "";
-			clsHARDWARE.CommunicateWith(2, "s", 0, 1);			
+			clsHARDWARE.CommunicateWith(clsHARDWARE.MIFARE, "s", clsHARDWARE.NO_CHK, 1);			
 			return "s";
 		}
 		public static string CMD_LOGIN()
 		{
 			clsSERIAL.SerialMifareDataReceived = "";
-			clsHARDWARE.CommunicateWith(2, "l/0/1/F/F/CR/", 0, 1);			
+			clsHARDWARE.CommunicateWith(clsHARDWARE.MIFARE, "l/0/1/F/F/CR/", clsHARDWARE.NO_CHK, 1);			
 			return  "l";			
 		}
 
@@ -181,14 +181,14 @@ namespace VelmeRix
 		{
 			clsSERIAL.SerialMifareDataReceived = "";
 			cMifareReadRequested = true;
-			clsHARDWARE.CommunicateWith(2, "r/b/" + cMifareReadBlock, 0, 1);			
+			clsHARDWARE.CommunicateWith(clsHARDWARE.MIFARE, "r/b/" + cMifareReadBlock, clsHARDWARE.NO_CHK, 1);			
 			return cMifareBlockCommand;
 		}
 		
 		public static string WRITE_BLOCK(string thisTEXT)
 		{
 			clsSERIAL.SerialMifareDataReceived = "";			
-			clsHARDWARE.CommunicateWith(2, "w/b/" + cMifareWriteBlock + "/" + thisTEXT, 0, 1);			
+			clsHARDWARE.CommunicateWith(clsHARDWARE.MIFARE, "w/b/" + cMifareWriteBlock + "/" + thisTEXT, clsHARDWARE.NO_CHK, 1);			
 			return MifareBlockCommand;
 		}
 

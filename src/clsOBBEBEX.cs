@@ -8,7 +8,7 @@ namespace VelmeRix
     /// <summary>
     /// Process-wide static state for the OBBEBEX/MCE controller, plus its command set. Every command
     /// method clears clsSERIAL.SerialDataReceived1 and hands a slash-separated token string to
-    /// clsHARDWARE.CommunicateWith with 1 as the first argument. It then returns
+    /// clsHARDWARE.CommunicateWith for CARD_DISPENSER. It then returns
     /// clsSYSTEM.CMD_2_OBBEBEX as it stands after that call.
     /// </summary>
     internal class clsOBBEBEX
@@ -221,46 +221,46 @@ namespace VelmeRix
             // Cleared before sending so that data from an earlier exchange is not read as the
             // reply to this one.
             clsSERIAL.SerialDataReceived1 = "";
-            // Bare control sequences such as this one and DLE/ENQ pass 0, 0 as the last two
-            // arguments. STX/ETX framed commands pass 1, 1.
-            clsHARDWARE.CommunicateWith(1, "ENQ", 0, 0);
+            // Bare control sequences such as this one and DLE/ENQ pass NO_CHK and 0 as the last
+            // two arguments. STX/ETX framed commands pass XOR and 1.
+            clsHARDWARE.CommunicateWith(clsHARDWARE.CARD_DISPENSER, "ENQ", clsHARDWARE.NO_CHK, 0);
             return clsSYSTEM.CMD_2_OBBEBEX;
         }
         public static string CR()        // Reset OBBEBEX
         {
             clsSERIAL.SerialDataReceived1 = "";
-            clsHARDWARE.CommunicateWith(1, "STX/C/R/ETX", 1, 1);
+            clsHARDWARE.CommunicateWith(clsHARDWARE.CARD_DISPENSER, "STX/C/R/ETX", clsHARDWARE.XOR, 1);
             return clsSYSTEM.CMD_2_OBBEBEX;
         }
         public static string SR()        // OBBEBEX/MCE Restart
         {
             clsSERIAL.SerialDataReceived1 = "";
-            clsHARDWARE.CommunicateWith(1, "STX/S/R/ETX", 1, 1);
+            clsHARDWARE.CommunicateWith(clsHARDWARE.CARD_DISPENSER, "STX/S/R/ETX", clsHARDWARE.XOR, 1);
             return clsSYSTEM.CMD_2_OBBEBEX;
         }
         public static string CA(string VALUE)        // Continuous Anneal
         {
             clsSERIAL.SerialDataReceived1 = "";
             // VALUE goes in as one token without splitting, so CA("12") sends "STX/C/A/12/ETX".
-            clsHARDWARE.CommunicateWith(1, "STX/C/A/" + VALUE + "/ETX", 1, 1);
+            clsHARDWARE.CommunicateWith(clsHARDWARE.CARD_DISPENSER, "STX/C/A/" + VALUE + "/ETX", clsHARDWARE.XOR, 1);
             return clsSYSTEM.CMD_2_OBBEBEX;
         }
         public static string CE()        // Continuous Empty
         {
             clsSERIAL.SerialDataReceived1 = "";
-            clsHARDWARE.CommunicateWith(1, "STX/C/E/ETX", 1, 1);
+            clsHARDWARE.CommunicateWith(clsHARDWARE.CARD_DISPENSER, "STX/C/E/ETX", clsHARDWARE.XOR, 1);
             return clsSYSTEM.CMD_2_OBBEBEX;
         }
         public static string CC()        // Carrier Clamp  Driving is Continuous Empty with Clamp, Load
         {
             clsSERIAL.SerialDataReceived1 = "";
-            clsHARDWARE.CommunicateWith(1, "STX/C/C/ETX", 1, 1);
+            clsHARDWARE.CommunicateWith(clsHARDWARE.CARD_DISPENSER, "STX/C/C/ETX", clsHARDWARE.XOR, 1);
             return clsSYSTEM.CMD_2_OBBEBEX;
         }
         public static string CD()        // Carrier Declamp  Driving is Continuous Empty with Declamp, Unload.
         {
             clsSERIAL.SerialDataReceived1 = "";
-            clsHARDWARE.CommunicateWith(1, "STX/C/D/ETX", 1, 1);
+            clsHARDWARE.CommunicateWith(clsHARDWARE.CARD_DISPENSER, "STX/C/D/ETX", clsHARDWARE.XOR, 1);
             return clsSYSTEM.CMD_2_OBBEBEX;
         }
         public static string CY()        // Cycle
@@ -277,32 +277,32 @@ namespace VelmeRix
             {
                 cCycleType = "0";
             }
-            clsHARDWARE.CommunicateWith(1, "STX/C/Y/" + cCycleType + "/ETX", 1, 1);
+            clsHARDWARE.CommunicateWith(clsHARDWARE.CARD_DISPENSER, "STX/C/Y/" + cCycleType + "/ETX", clsHARDWARE.XOR, 1);
             return clsSYSTEM.CMD_2_OBBEBEX;
         }
         public static string CV()        // CV Driving
         {
             clsSERIAL.SerialDataReceived1 = "";
-            clsHARDWARE.CommunicateWith(1, "STX/C/V/ETX", 1, 1);
+            clsHARDWARE.CommunicateWith(clsHARDWARE.CARD_DISPENSER, "STX/C/V/ETX", clsHARDWARE.XOR, 1);
             return clsSYSTEM.CMD_2_OBBEBEX;
         }
         public static string DLEENQ()        // Communication Request, and prepare to receive a reply
         {
             clsSERIAL.SerialDataReceived1 = "";
-            clsHARDWARE.CommunicateWith(1, "DLE/ENQ", 0, 0);
+            clsHARDWARE.CommunicateWith(clsHARDWARE.CARD_DISPENSER, "DLE/ENQ", clsHARDWARE.NO_CHK, 0);
             return clsSYSTEM.CMD_2_OBBEBEX;
         }
         public static string RT()        // RQTIM
         {
             clsSERIAL.SerialDataReceived1 = "";
-            clsHARDWARE.CommunicateWith(1, "STX/R/T/ETX", 1, 1);
+            clsHARDWARE.CommunicateWith(clsHARDWARE.CARD_DISPENSER, "STX/R/T/ETX", clsHARDWARE.XOR, 1);
             return clsSYSTEM.CMD_2_OBBEBEX;
         }
         public static string RS(string VALUE)        // RQSTA
         {
             clsSERIAL.SerialDataReceived1 = "";
             // As with CA, VALUE is inserted as a single token.
-            clsHARDWARE.CommunicateWith(1, "STX/R/S/" + VALUE + "/ETX", 1, 1);
+            clsHARDWARE.CommunicateWith(clsHARDWARE.CARD_DISPENSER, "STX/R/S/" + VALUE + "/ETX", clsHARDWARE.XOR, 1);
             return clsSYSTEM.CMD_2_OBBEBEX;
         }
         public static string MANUAL_CMD(string thisCMD)
@@ -318,7 +318,7 @@ namespace VelmeRix
                 thisCMD = thisCMD.Remove(0, 1);
             }
             tmpCMD = "STX/" + tmpCMD + "ETX";
-            clsHARDWARE.CommunicateWith(1, tmpCMD, 1, 1);
+            clsHARDWARE.CommunicateWith(clsHARDWARE.CARD_DISPENSER, tmpCMD, clsHARDWARE.XOR, 1);
             return clsSYSTEM.CMD_2_OBBEBEX;
         }
         #endregion

@@ -470,7 +470,7 @@ namespace VelmeRix
 			else if (length_of_DLE == 2)
 			{
 				
-				if (SerialDataReceived1.Substring(1, 1) == clsSYSTEM.GetControlCharacterStr(0x6))
+				if (SerialDataReceived1.Substring(1, 1) == clsSYSTEM.GetControlCharacterStr(ACK))
 				{
 
 					if (clsSYSTEM.HardwareConfigDone)
@@ -486,7 +486,7 @@ namespace VelmeRix
 			else if (length_of_DLE == 1)
 			{
 				
-				if (SerialDataReceived1 == clsSYSTEM.GetControlCharacterStr(0x6))
+				if (SerialDataReceived1 == clsSYSTEM.GetControlCharacterStr(ACK))
 				{
 					if (clsSYSTEM.HardwareConfigDone)
 					{
@@ -496,7 +496,7 @@ namespace VelmeRix
 						}
 					}
 				}
-				else if (SerialDataReceived1 == clsSYSTEM.GetControlCharacterStr(0x15))
+				else if (SerialDataReceived1 == clsSYSTEM.GetControlCharacterStr(NAK))
 				{
 					//Interface sits here until everything is set up
 					if (clsSYSTEM.HardwareConfigDone)

@@ -306,7 +306,7 @@ namespace VelmeRix
                 {
                     // Only five checks of 50 ms each are made per attempt, so a reply slower than
                     // that counts as a missed check rather than stopping the wait.
-                    clsHARDWARE.CommunicateWith(1, "STX/S/R/ETX", 1, 1);
+                    clsHARDWARE.CommunicateWith(clsHARDWARE.CARD_DISPENSER, "STX/S/R/ETX", clsHARDWARE.XOR, 1);
                     Thread.Sleep(50);
                     // A reply must be longer than 10 characters and contain "SR" to count as the
                     // controller answering the status request; shorter or unmatched data lets the
@@ -409,7 +409,7 @@ namespace VelmeRix
                                 // number of ports still to try, including the current one.
                                 progress = progress + ((clsSERIAL.NumberOfPorts - (PortCount + 1)) * 180);
                                 UpdateProgressBar(progress);
-                                clsHARDWARE.CommunicateWith(1, "STX/S/R/ETX", 1, 1);
+                                clsHARDWARE.CommunicateWith(clsHARDWARE.CARD_DISPENSER, "STX/S/R/ETX", clsHARDWARE.XOR, 1);
                                 Thread.Sleep(50);
                                 if (clsSERIAL.SerialDataReceived1.Length > 10)
                                 {
@@ -477,7 +477,7 @@ namespace VelmeRix
 
             clsOBBEBEX.VariantChanged += OBBEBEX_VariantChanged;
             clsOBBEBEX.RevChanged += OBBEBEX_RevChanged;
-            clsHARDWARE.CommunicateWith(1, "STX/C/R/ETX", 1, 1); // 'model enquiry
+            clsHARDWARE.CommunicateWith(clsHARDWARE.CARD_DISPENSER, "STX/C/R/ETX", clsHARDWARE.XOR, 1); // 'model enquiry
         }
 
         private void OBBEBEX_NotFound()
@@ -566,7 +566,7 @@ namespace VelmeRix
                                 progress = progress + step;
                                 UpdateProgressBar(progress);
                                 clsSERIAL.SerialMifareDataReceived = "";
-                                clsHARDWARE.CommunicateWith(2, "v", 0, 1);
+                                clsHARDWARE.CommunicateWith(clsHARDWARE.MIFARE, "v", clsHARDWARE.NO_CHK, 1);
                                 // One second is allowed for each of the three version requests, so
                                 // a port with no reader costs about 3 seconds.
                                 Thread.Sleep(1000);
@@ -659,7 +659,7 @@ namespace VelmeRix
                 while (attempt > 0)
                 {
                     clsSERIAL.SerialMifareDataReceived = "";
-                    clsHARDWARE.CommunicateWith(2, "v", 0, 1);
+                    clsHARDWARE.CommunicateWith(clsHARDWARE.MIFARE, "v", clsHARDWARE.NO_CHK, 1);
                     Thread.Sleep(1000);
                     if (clsSERIAL.SerialMifareDataReceived.Length > 9)
                     {
@@ -750,7 +750,7 @@ namespace VelmeRix
                                 {
                                     //'wait here until no longer processing this signal
                                 }
-                                clsHARDWARE.CommunicateWith(3, "22053FE010", 1, 0);
+                                clsHARDWARE.CommunicateWith(clsHARDWARE.GEMCORE, clsGEMCORE.CMD_GetFirmware, clsHARDWARE.XOR, 0);
                                 Thread.Sleep(1000);
                                 // The reply must be longer than 24 characters before it is
                                 // converted; the version is whatever follows "GemCore" and one
@@ -855,7 +855,7 @@ namespace VelmeRix
                     {
                         //'wait here until no longer processing this signal
                     }
-                    clsHARDWARE.CommunicateWith(3, "22053FE010", 1, 0);
+                    clsHARDWARE.CommunicateWith(clsHARDWARE.GEMCORE, clsGEMCORE.CMD_GetFirmware, clsHARDWARE.XOR, 0);
                     Thread.Sleep(1000);
                     if (clsSERIAL.GemcoreDataReceived.Length > 24)
                     {

@@ -1496,7 +1496,7 @@ namespace VelmeRix
     //FRAMES A GEMCORE COMMAND, SENDS IT AND LOGS IT
     private void Send_GEMCORE(string thisCOMMAND)
     {
-      clsHARDWARE.CommunicateWith(clsHARDWARE.GEMCORE, thisCOMMAND, 1, 0);
+      clsHARDWARE.CommunicateWith(clsHARDWARE.GEMCORE, thisCOMMAND, clsHARDWARE.XOR, 0);
       ThreadSafeGemcoreTXupdate(clsGEMCORE.GemcoreCommandToDisplay);
     }
 
