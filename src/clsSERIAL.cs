@@ -560,21 +560,10 @@ namespace VelmeRix
 			{
 				TYPE_OF_RESPONSE = "";
 			}
-            string responseType; if (((responseType = TYPE_OF_RESPONSE) != null))
-            {
-                if (!(responseType == "CR"))
-                {
-                    if (!(responseType == "4"))
-                    {
-                        return;
-                    }
-                }
-                else
-                {
-                    CR_Response();
-                }
-
-            }
+			if (TYPE_OF_RESPONSE == "CR")
+			{
+				CR_Response();
+			}
         }
 		public static void OBBEBEX_2Chr_Response()
 		{

@@ -758,8 +758,7 @@ namespace VelmeRix
                                 if (clsSERIAL.GemcoreDataReceived.Length > 24)
                                 {
                                     //'Signal Received - Convert to Text first removing 53 from the first part of the data string
-                                    string Rec_Data_Temp_String = clsSERIAL.GemcoreDataReceived;
-                                    string Gemcore_Text_String = clsGEMCORE.Convert2Text(Rec_Data_Temp_String); //'In the range of space to ?
+                                    string Gemcore_Text_String = clsGEMCORE.Convert2Text(clsSERIAL.GemcoreDataReceived); //'In the range of space to ?
                                     int YY = Gemcore_Text_String.IndexOf("GemCore");
                                     if (YY != -1) //'Yes a Signal was received for GEMCORE
                                     {
@@ -860,8 +859,7 @@ namespace VelmeRix
                     if (clsSERIAL.GemcoreDataReceived.Length > 24)
                     {
                         //'Signal Received - Convert to Text first removing 53 from the first part of the data string
-                        string Rec_Data_Temp_String = clsSERIAL.GemcoreDataReceived;
-                        string Gemcore_Text_String = clsGEMCORE.Convert2Text(Rec_Data_Temp_String); //'In the range of space to ?
+                        string Gemcore_Text_String = clsGEMCORE.Convert2Text(clsSERIAL.GemcoreDataReceived); //'In the range of space to ?
                         int YY = Gemcore_Text_String.IndexOf("GemCore");
                         if (YY != -1) //'Yes a Signal was received for GEMCORE
                         {

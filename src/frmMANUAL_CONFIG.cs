@@ -238,11 +238,11 @@ namespace VelmeRix
                     // SelectedItem is null when nothing was picked, so ToString throws and the
                     // catch reports the field named in ConfigFaultDetail.
                     clsOBBEBEX.OBBEBEX_PortName = cbOBBEBEX_PORTNAME.SelectedItem.ToString();
-                    ConfigFaultDetail = "OBBEBEX Baud Rate"; ;
+                    ConfigFaultDetail = "OBBEBEX Baud Rate";
                     clsOBBEBEX.OBBEBEX_BaudRate = cbOBBEBEX_BAUDRATE.SelectedItem.ToString();
-                    ConfigFaultDetail = "OBBEBEX Parity"; ;
+                    ConfigFaultDetail = "OBBEBEX Parity";
                     clsOBBEBEX.OBBEBEX_Parity = cbOBBEBEX_PARITY.SelectedItem.ToString();
-                    ConfigFaultDetail = "OBBEBEX Stop Bits"; ;
+                    ConfigFaultDetail = "OBBEBEX Stop Bits";
                     clsOBBEBEX.OBBEBEX_StopBits = cbOBBEBEX_STOPBITS.SelectedItem.ToString();
 
                     ConfigFaultDetail = "";
