@@ -433,13 +433,13 @@ namespace VelmeRix
 			if (OBBEBEX_Port.IsOpen)
 			{
 			SerialDataReceived1 += OBBEBEX_Port.ReadExisting();
-			int length_of_DLE = SerialDataReceived1.Length;
-			if (length_of_DLE > 2)
+			int length_of_data = SerialDataReceived1.Length;
+			if (length_of_data > 2)
 			{
 				
 				// A framed message ends in ETX followed by one checksum character, so ETX sits in
 				// the second-to-last position.
-				if (SerialDataReceived1.Substring(length_of_DLE - 2, 1) == clsSYSTEM.GetControlCharacterStr(ETX))
+				if (SerialDataReceived1.Substring(length_of_data - 2, 1) == clsSYSTEM.GetControlCharacterStr(ETX))
 				{
 					
 					//Interface sits here until everything is set up
@@ -467,7 +467,7 @@ namespace VelmeRix
 				}
 				
 			}
-			else if (length_of_DLE == 2)
+			else if (length_of_data == 2)
 			{
 				
 				if (SerialDataReceived1.Substring(1, 1) == clsSYSTEM.GetControlCharacterStr(ACK))
@@ -483,7 +483,7 @@ namespace VelmeRix
 					}
 				}
 			}
-			else if (length_of_DLE == 1)
+			else if (length_of_data == 1)
 			{
 				
 				if (SerialDataReceived1 == clsSYSTEM.GetControlCharacterStr(ACK))

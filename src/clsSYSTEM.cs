@@ -70,7 +70,7 @@ namespace VelmeRix
 
         private static int cBar_Max;
         /// <summary>
-        /// Get/Set erase timer value
+        /// Get/Set the search progress bar's maximum
         /// </summary>
         public static int BarMax
         {

@@ -51,7 +51,7 @@ namespace VelmeRix
             this.btnCLOSE_VIEWER.TabIndex = 0;
             this.btnCLOSE_VIEWER.Text = "O&K";
             this.btnCLOSE_VIEWER.UseVisualStyleBackColor = true;
-            this.btnCLOSE_VIEWER.Click += new System.EventHandler(this.button1_Click);
+            this.btnCLOSE_VIEWER.Click += new System.EventHandler(this.btnCLOSE_VIEWER_Click);
             // 
             // btnSAVE_CONFIG
             // 

@@ -20,7 +20,7 @@ namespace VelmeRix
         /// <summary>
         /// Close button event
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnCLOSE_VIEWER_Click(object sender, EventArgs e)
         {
             Close();
         }

@@ -202,7 +202,7 @@ namespace VelmeRix
             // RX_Timer1
             // 
             this.RX_Timer1.Interval = 10;
-            this.RX_Timer1.Tick += new System.EventHandler(this.timer2_Tick);
+            this.RX_Timer1.Tick += new System.EventHandler(this.RX_Timer1_Tick);
             // 
             // serialPort1
             // 
@@ -1572,7 +1572,7 @@ namespace VelmeRix
             this.btnCLR_GEM.Text = "Clear Comms Window";
             this.btnCLR_GEM.UseVisualStyleBackColor = false;
             this.btnCLR_GEM.MouseLeave += new System.EventHandler(this.Mouse_Leaves_Control);
-            this.btnCLR_GEM.Click += new System.EventHandler(this.button2_Click);
+            this.btnCLR_GEM.Click += new System.EventHandler(this.btnCLR_GEM_Click);
             this.btnCLR_GEM.MouseHover += new System.EventHandler(this.btnCLR_GEM_MouseHover);
             // 
             // tabControl3

@@ -540,7 +540,7 @@ namespace VelmeRix
 
     }
 
-    private void timer2_Tick(object sender, System.EventArgs e)
+    private void RX_Timer1_Tick(object sender, System.EventArgs e)
     {
 
       clsSYSTEM.RX1_Time++;
@@ -1542,7 +1542,7 @@ namespace VelmeRix
       }
     }
 
-    private void button2_Click(object sender, System.EventArgs e)
+    private void btnCLR_GEM_Click(object sender, System.EventArgs e)
     {
       tbGEMCORE_OUTPUT.Items.Clear();
       tbDEC_GEM.Items.Clear();
