@@ -21,9 +21,9 @@ namespace VelmeRix
         private const int DLE = 16;
         private const int NAK = 21;
 
-        private const int MANUALcnst = 1;
-        private const int PREVIOUScnst = 2;
-        private const int AUTOcnst = 3;
+        internal const int MANUALcnst = 1;
+        internal const int PREVIOUScnst = 2;
+        internal const int AUTOcnst = 3;
 
 
         //'-------------------------------------

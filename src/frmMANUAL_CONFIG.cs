@@ -98,12 +98,12 @@ namespace VelmeRix
         }
 
         /// <summary>
-        /// Mode 2 preloads a saved setup and mode 1 only lists the ports; for any other mode the
-        /// port lists stay empty, so a checked device can't have its port chosen.
+        /// PREVIOUScnst preloads a saved setup and MANUALcnst only lists the ports; for any other
+        /// mode the port lists stay empty, so a checked device can't have its port chosen.
         /// </summary>
         private void frmMANUAL_CONFIG_Load(object sender, EventArgs e)
         {
-            if (clsSYSTEM.Configuration_Selection_Type == 2)
+            if (clsSYSTEM.Configuration_Selection_Type == frmAUTOSCAN.PREVIOUScnst)
             {
                 int i = 0;
                 // The saved setup is a comma-separated record. A field is stored only when its
@@ -216,7 +216,7 @@ namespace VelmeRix
                     }
                 }//Gemcore
             }
-            else if (clsSYSTEM.Configuration_Selection_Type == 1)
+            else if (clsSYSTEM.Configuration_Selection_Type == frmAUTOSCAN.MANUALcnst)
             {
                 FindPorts();
             }

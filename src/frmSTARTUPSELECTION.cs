@@ -11,8 +11,8 @@ namespace VelmeRix
 {
     /// <summary>
     /// Asks how the hardware settings are to be found. Each button closes the modal form with its
-    /// own DialogResult (Manual=No, Previous=Ignore, Auto=OK). It also records 1, 2 or 3 in
-    /// clsSYSTEM.Configuration_Selection_Type.
+    /// own DialogResult (Manual=No, Previous=Ignore, Auto=OK). It also records frmAUTOSCAN's
+    /// MANUALcnst, PREVIOUScnst or AUTOcnst in clsSYSTEM.Configuration_Selection_Type.
     /// </summary>
     public class frmSTARTUPSELECTION : System.Windows.Forms.Form
     {
@@ -178,17 +178,17 @@ namespace VelmeRix
 
         private void btnMANUAL_CFG_Click(object sender, EventArgs e)
         {
-            clsSYSTEM.Configuration_Selection_Type = 1;
+            clsSYSTEM.Configuration_Selection_Type = frmAUTOSCAN.MANUALcnst;
         }
 
         private void btnPREVIOUS_CFG_Click(object sender, EventArgs e)
         {
-            clsSYSTEM.Configuration_Selection_Type = 2;
+            clsSYSTEM.Configuration_Selection_Type = frmAUTOSCAN.PREVIOUScnst;
         }
 
         private void btnAUTO_CFG_Click(object sender, EventArgs e)
         {
-            clsSYSTEM.Configuration_Selection_Type = 3;
+            clsSYSTEM.Configuration_Selection_Type = frmAUTOSCAN.AUTOcnst;
         }
 
         #endregion
