@@ -265,8 +265,7 @@ namespace VelmeRix
                 // A control character, or one past 126, at the front of a pair is replaced by "20",
                 // which decodes to a space and uses up only that one character, so later pairs stay
                 // aligned: "\n41" becomes "2041", giving " A".
-                if (chr < 32) Data2Convert = "20" + Data2Convert.Remove(0, 1);
-                if (chr > 126) Data2Convert = "20" + Data2Convert.Remove(0, 1);
+                if (chr < 32 || chr > 126) Data2Convert = "20" + Data2Convert.Remove(0, 1);
                 DATA_ENTRY2 = Data2Convert.Substring(0, 2);
                 Data2Convert = Data2Convert.Remove(0, 2);
                 // Non-hex pairs are turned into "00", and "00" is skipped, so both vanish from the
